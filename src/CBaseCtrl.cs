@@ -1,0 +1,40 @@
+/*
+ * The base of every control of the screens and the report. InitMultiCtl sets the captions in the
+ * current language: it runs when the control loads, once its controls exist, and again each time
+ * the language changes while the control is open.
+ */
+using System;
+using System.Windows.Forms;
+using DmSpLocalizationMgr;
+
+namespace Dravevex
+{
+    public class CBaseCtrl : UserControl
+    {
+        public CBaseCtrl()
+        {
+        }
+
+        protected virtual void InitMultiCtl()
+        {
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            InitMultiCtl();
+            DmLanguage.LanguageChanged += Language_Changed;
+            base.OnLoad(e);
+        }
+
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            DmLanguage.LanguageChanged -= Language_Changed;
+            base.OnHandleDestroyed(e);
+        }
+
+        private void Language_Changed(object sender, EventArgs e)
+        {
+            InitMultiCtl();
+        }
+    }
+}

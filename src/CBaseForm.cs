@@ -1,0 +1,40 @@
+/*
+ * The base of every window. InitMultiCtl sets the captions in the current language: it runs when
+ * the window loads, once its controls exist, and again each time the language changes while the
+ * window is open.
+ */
+using System;
+using System.Windows.Forms;
+using DmSpLocalizationMgr;
+
+namespace Dravevex
+{
+    public class CBaseForm : Form
+    {
+        public CBaseForm()
+        {
+        }
+
+        protected virtual void InitMultiCtl()
+        {
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            InitMultiCtl();
+            DmLanguage.LanguageChanged += Language_Changed;
+            base.OnLoad(e);
+        }
+
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            DmLanguage.LanguageChanged -= Language_Changed;
+            base.OnHandleDestroyed(e);
+        }
+
+        private void Language_Changed(object sender, EventArgs e)
+        {
+            InitMultiCtl();
+        }
+    }
+}

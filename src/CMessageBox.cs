@@ -1,0 +1,8 @@
+using System;
+
+namespace Dravevex
+{
+    public class CMessageBox : CBaseForm
+    {
+    }
+}
