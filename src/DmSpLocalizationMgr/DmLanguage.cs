@@ -69,7 +69,7 @@ namespace DmSpLocalizationMgr
             {
                 return;
             }
-            m_textDic = new Dictionary<string, string>();
+            Dictionary<string, string> textDic = new Dictionary<string, string>();
             XmlDocument doc = new XmlDocument();
             doc.Load(FilePath());
             string current = doc.DocumentElement.GetAttribute("current");
@@ -77,8 +77,10 @@ namespace DmSpLocalizationMgr
             foreach (XmlElement text in doc.DocumentElement.GetElementsByTagName("Text"))
             {
                 string value = text.GetAttribute(m_language.ToString());
-                m_textDic[text.GetAttribute("key")] = value.Length > 0 ? value : text.GetAttribute(MULTILAN_E.LAN_CHS.ToString());
+                textDic[text.GetAttribute("key")] = value.Length > 0 ? value : text.GetAttribute(MULTILAN_E.LAN_CHS.ToString());
             }
+            // Set only when full: the report's worker threads read texts too.
+            m_textDic = textDic;
         }
     }
 }
