@@ -19,6 +19,19 @@ namespace Dravevex
         {
         }
 
+        /// <summary>
+        /// The designer layouts are in pixels for a 9 pt font, which DmFont's fonts stand in for
+        /// at the same size, so they are not scaled to the system font.
+        /// </summary>
+        protected override void ScaleControl(System.Drawing.SizeF factor, BoundsSpecified specified)
+        {
+        }
+
+        protected override bool ScaleChildren
+        {
+            get { return false; }
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             InitMultiCtl();
