@@ -303,10 +303,7 @@ namespace Dravevex
             UserMgrForm form = new UserMgrForm();
             form._setDelegate += UserDeleted;
             form.ShowDialog();
-            if (m_patientId >= 0)
-            {
-                OpenPatient(m_patientId);
-            }
+            OpenPatient(m_patientId);
         }
 
         /// <summary>
