@@ -1553,7 +1553,7 @@ namespace Dravevex
                 }
                 PdfSharp.Pdf.PdfPage page = doc.AddPage();
                 PdfSharp.Drawing.XGraphics x = PdfSharp.Drawing.XGraphics.FromPdfPage(page);
-                System.IO.MemoryStream bmpStream = new System.IO.MemoryStream(); bmp.Save(bmpStream, System.Drawing.Imaging.ImageFormat.Bmp);
+                System.IO.MemoryStream bmpStream = new System.IO.MemoryStream(); bmp.Save(bmpStream, System.Drawing.Imaging.ImageFormat.Png);
                 PdfSharp.Drawing.XImage img = PdfSharp.Drawing.XImage.FromStream(bmpStream);
                 x.DrawImage(img, 0, 0);
                 // Each page bitmap and its XImage are released once drawn, so only one page is
