@@ -117,10 +117,15 @@ namespace Dravevex
             return 5 + index * slot + slot / 2;
         }
 
+        /// <summary>
+        /// A year and month label that would run into the one before it is moved right: dates
+        /// 01/31 and 02/01 side by side give "2026/01" at the first and "2026/02" just after it.
+        /// </summary>
         private void PaintDate(Graphics graph)
         {
             Pen pen = new Pen(Color.Black, 1);
             Font font = DmFont.defaultFont_8F;
+            float monthRight = 0;
             graph.DrawLine(pen, 0, m_gramH - 5, this.Width, m_gramH - 5);
             for (int i = 0; i < m_dateList.Count; i++)
             {
@@ -131,7 +136,9 @@ namespace Dravevex
                 if (i == 0 || m_dateList[i - 1].Month != date.Month)
                 {
                     string str = CPubLib.getStrByDate(date, true).Substring(0, 7);
-                    graph.DrawString(str, font, Brushes.Blue, x - 7, m_gramH + 15);
+                    float left = Math.Max(x - 7, monthRight);
+                    graph.DrawString(str, font, Brushes.Blue, left, m_gramH + 15);
+                    monthRight = left + graph.MeasureString(str, font).Width + 4;
                 }
             }
         }

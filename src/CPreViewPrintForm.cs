@@ -1080,8 +1080,10 @@ namespace Dravevex
         {
             List<int> dataEndKeys = new List<int>();
             AddOneGramCtrl(dataEndKeys);
-            // The wait form is closed only once the build counter has reached the last expected
-            // control.
+            // The estimate gives each date group a control of its own, but a control of four grams
+            // or fewer holds two groups or more. The controls built are the count, so the build
+            // counter, now at the last one, closes the wait form.
+            m_printCtrlCount = m_printGramCtrlList.Count;
             if (m_printCtrlIndex >= m_printCtrlCount - 1)
             {
                 HideWaitForm();
@@ -1590,9 +1592,9 @@ namespace Dravevex
             m_printStaticCtrl.Dock = DockStyle.None;
             panelData.Controls.Add(m_printStaticCtrl);
             m_printStaticCtrl.SendValue += GetValue;
-            // Flip-tiling the image edges keeps the scaled DrawImage calls from blending in
-            // transparent pixels along the band borders.
-            m_ImgAtt.SetWrapMode(System.Drawing.Drawing2D.WrapMode.TileFlipXY);
+            // Clamping the image edges keeps each scaled band inside its destination rectangle;
+            // libgdiplus draws a flip-tiled image on past it, down to the page bottom.
+            m_ImgAtt.SetWrapMode(System.Drawing.Drawing2D.WrapMode.Clamp);
 
             // Measured once here and reused each time statistics mode resizes panelData.
             m_staticHeight = m_printStaticCtrl.GetHeight();

@@ -13,8 +13,15 @@ namespace Dravevex
 {
     public static class PanleBmp
     {
+        /// <summary>
+        /// The PDF export asks from a worker thread; the controls then paint on their own thread.
+        /// </summary>
         public static Bitmap GetBitmap(Panel panel)
         {
+            if (panel.IsHandleCreated && panel.InvokeRequired)
+            {
+                return (Bitmap)panel.Invoke(new Func<Panel, Bitmap>(GetBitmap), panel);
+            }
             Bitmap bmp = new Bitmap(Math.Max(panel.Width, 1), Math.Max(panel.Height, 1));
             DrawCtrl(panel, bmp, new Point(0, 0), new Rectangle(0, 0, bmp.Width, bmp.Height));
             return bmp;
