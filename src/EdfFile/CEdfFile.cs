@@ -69,9 +69,9 @@ namespace EdfFile
         }
 
         /// <summary>
-        /// Reads the header, and the samples and annotations too when withData is true.
+        /// Reads the header; LoadData reads the samples and annotations.
         /// </summary>
-        public static CEdfFile Read(string path, bool withData)
+        public static CEdfFile Read(string path)
         {
             CEdfFile edf = new CEdfFile();
             edf.FilePath = path;
@@ -100,10 +100,6 @@ namespace EdfFile
                     signal.SamplesPerRecord = int.Parse(Field(sh, ns * 216 + i * 8, 8));
                     edf.Signals.Add(signal);
                 }
-                if (withData)
-                {
-                    edf.ReadData(reader);
-                }
             }
             return edf;
         }
@@ -114,28 +110,37 @@ namespace EdfFile
         }
 
         /// <summary>
-        /// Records follow the header; each holds every signal's samples in turn as 16-bit little
-        /// endian integers (an annotation signal's as UTF-8 text).
+        /// Reads the samples and events once. The records follow the header; each holds every
+        /// signal's samples in turn as 16-bit little endian integers (an annotation signal's as
+        /// UTF-8 text).
         /// </summary>
-        private void ReadData(BinaryReader reader)
+        public void LoadData()
         {
+            if (HasData)
+            {
+                return;
+            }
             foreach (CEdfSignal signal in Signals)
             {
                 signal.Values = new float[signal.Label == strAnnotations ? 0 : RecordCount * signal.SamplesPerRecord];
             }
-            for (int r = 0; r < RecordCount; r++)
+            using (BinaryReader reader = new BinaryReader(File.OpenRead(FilePath)))
             {
-                foreach (CEdfSignal signal in Signals)
+                reader.BaseStream.Seek(256 * (Signals.Count + 1), SeekOrigin.Begin);
+                for (int r = 0; r < RecordCount; r++)
                 {
-                    byte[] data = reader.ReadBytes(signal.SamplesPerRecord * 2);
-                    if (signal.Label == strAnnotations)
+                    foreach (CEdfSignal signal in Signals)
                     {
-                        ReadAnnotations(Encoding.UTF8.GetString(data));
-                        continue;
-                    }
-                    for (int k = 0; k < signal.SamplesPerRecord; k++)
-                    {
-                        signal.Values[r * signal.SamplesPerRecord + k] = signal.ToPhysical(BitConverter.ToInt16(data, k * 2));
+                        byte[] data = reader.ReadBytes(signal.SamplesPerRecord * 2);
+                        if (signal.Label == strAnnotations)
+                        {
+                            ReadAnnotations(Encoding.UTF8.GetString(data));
+                            continue;
+                        }
+                        for (int k = 0; k < signal.SamplesPerRecord; k++)
+                        {
+                            signal.Values[r * signal.SamplesPerRecord + k] = signal.ToPhysical(BitConverter.ToInt16(data, k * 2));
+                        }
                     }
                 }
             }

@@ -39,7 +39,7 @@ namespace EdfLogic
             string[] files = Directory.Exists(dataPath) ? Directory.GetFiles(dataPath, "*.edf") : new string[0];
             foreach (string file in files)
             {
-                CEdfFile edf = CEdfFile.Read(file, false);
+                CEdfFile edf = CEdfFile.Read(file);
                 // A session starting before 12:00 belongs to the previous date.
                 DateTime day = edf.Start.AddHours(-12).Date;
                 if (!m_dayDic.ContainsKey(day))
@@ -106,12 +106,9 @@ namespace EdfLogic
         private List<CEdfFile> Sessions(CMyDate date)
         {
             List<CEdfFile> list = Headers(date);
-            for (int i = 0; i < list.Count; i++)
+            foreach (CEdfFile edf in list)
             {
-                if (!list[i].HasData)
-                {
-                    list[i] = CEdfFile.Read(list[i].FilePath, true);
-                }
+                edf.LoadData();
             }
             return list;
         }

@@ -116,7 +116,8 @@ namespace Dravevex.Tests
             Assert.Equal("02.03.26", Encoding.ASCII.GetString(bytes, 168, 8));
             Assert.Equal(-600, BitConverter.ToInt16(bytes, 768));
 
-            CEdfFile edf = CEdfFile.Read(path, true);
+            CEdfFile edf = CEdfFile.Read(path);
+            edf.LoadData();
             Assert.Equal(new DateTime(2026, 3, 2, 23, 59, 30), edf.Start);
             Assert.Equal(120, edf.TotalSec);
             Assert.Equal(new float[] { 10, 20, 30, 40 }, edf.GetSignal(CEdfParams.strLeak).Values);
