@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using DeviceCard;
+using EdfLogic;
 using PubLib;
 using Xunit;
 
@@ -22,6 +26,90 @@ namespace Dravevex.Tests
         static List<T> All<T>()
         {
             return new List<T>((T[])Enum.GetValues(typeof(T)));
+        }
+
+        /// <summary>
+        /// A stand-in card of so many nights (CPAP, APAP, S, ST in turn from 2026/03/02).
+        /// </summary>
+        static CEdfLogic Card(int nights)
+        {
+            string card = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            CDeviceCard.WriteCard(card, nights, 7);
+            CEdfLogic logic = new CEdfLogic();
+            logic.SetDataPath(card);
+            return logic;
+        }
+
+        static GraphCtrl ShowGraph(Form host)
+        {
+            GraphCtrl graph = new GraphCtrl();
+            host.ClientSize = new Size(1120, 700);
+            host.Controls.Add(graph);
+            host.Show();
+            graph.Size = host.ClientSize;
+            graph.setSize();
+            graph.setCtrlPos(All<GRAMVIEW_E>());
+            return graph;
+        }
+
+        static List<CMyDate> Dates<T>(object chart, string list, Func<T, CMyDate> date)
+        {
+            return Field<List<T>>(chart, list).ConvertAll(v => date(v));
+        }
+
+        [Fact]
+        public void GraphScreenGivesEachSeriesTheDaysOfItsMode()
+        {
+            CEdfLogic logic = Card(8);
+            List<CMyDate> days = logic.TotalUsedDate();
+            using (Form host = new Form())
+            {
+                GraphCtrl graph = ShowGraph(host);
+                graph.setData(days.GetRange(0, 2), logic);
+                Assert.Equal(days, Dates<CUsageDateV>(Field<object>(graph, "cHistogramCtrlUsage"), "m_usageList", v => v.Date));
+                Assert.Equal(days, Dates<CAhiDateV>(Field<object>(graph, "cHistogramCtrlAhi"), "m_ahiList", v => v.Date));
+                Assert.Equal(days, Dates<CParamDateV>(Field<object>(graph, "cHistogramCtrlLeak"), "m_paramList", v => v.Date));
+                // Nights go CPAP, APAP, S, ST: therapy pressure takes the first two of each four,
+                // IPAP and EPAP the bilevel two.
+                List<CMyDate> single = days.FindAll(d => days.IndexOf(d) % 4 < 2);
+                List<CMyDate> bilevel = days.FindAll(d => days.IndexOf(d) % 4 >= 2);
+                Assert.Equal(single, Dates<CParamDateV>(Field<object>(graph, "cHistogramCtrlTheraPres"), "m_paramList", v => v.Date));
+                Assert.Equal(bilevel, Dates<CParamDateV>(Field<object>(graph, "cHistogramCtrlInsp"), "m_paramList", v => v.Date));
+                Assert.Equal(bilevel, Dates<CParamDateV>(Field<object>(graph, "cHistogramCtrlExp"), "m_paramList", v => v.Date));
+                // The second night has a session after midnight: two bars on one day.
+                Assert.Equal(2, Field<List<CUsageInfo>>(Field<object>(graph, "cTimeUsageCtrl"), "m_infoList")[1].UseList.Count);
+                // The distributions are over the chosen dates only, a CPAP and an APAP night.
+                Assert.NotEmpty(Field<Dictionary<int, CPresPercent>>(Field<object>(graph, "cPresTimeCtrlPres"), "m_presDic"));
+                Assert.Empty(Field<Dictionary<int, CPresPercent>>(Field<object>(graph, "cPresTimeCtrlInspPer"), "m_presDic"));
+            }
+        }
+
+        [Fact]
+        public void ScrollbarTravelsOnlyWhenTheDaysOutrunTheStrip()
+        {
+            using (Form host = new Form())
+            {
+                GraphCtrl graph = ShowGraph(host);
+                HScrollBar bar = Field<HScrollBar>(graph, "hScrollBar");
+                int day = Field<MyDateCtrl>(graph, "myDateCtrl").DayInterMax();
+                graph.setData(new List<CMyDate>(), Card(8));
+                Assert.Equal(bar.Width, bar.Minimum);
+                Assert.Equal(bar.Width, bar.Maximum);
+
+                CEdfLogic logic = Card(70);
+                List<CMyDate> days = logic.TotalUsedDate();
+                graph.setData(new List<CMyDate>(), logic);
+                Assert.Equal(bar.Width - 5, bar.Minimum);
+                Assert.Equal(70 * day, bar.Maximum);
+                Assert.Equal(bar.Minimum, bar.Value);
+                // At the far end the strip, and the bars with it, show the last 60 days.
+                int end = bar.Maximum - bar.LargeChange + 1;
+                graph.GetType().GetMethod("hScrollBar_Scroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph,
+                    new object[] { bar, new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value, end, ScrollOrientation.HorizontalScroll) });
+                Application.DoEvents();
+                Assert.Equal(5, MyDateCtrl.getDayPos(days[10]));
+                Assert.Equal(5 + 59 * day, MyDateCtrl.getDayPos(days[69]));
+            }
         }
 
         [Fact]
@@ -47,10 +135,7 @@ namespace Dravevex.Tests
             // and the rows below move up into their slots.
             using (Form host = new Form())
             {
-                GraphCtrl graph = new GraphCtrl();
-                host.Controls.Add(graph);
-                host.Show();
-                graph.setSize();
+                GraphCtrl graph = ShowGraph(host);
                 graph.setCtrlPos(grams);
                 int top = Field<Control>(graph, "cTimeUsageCtrl").Top;
                 int pitch = Field<Control>(graph, "cTimeRangeCtrl").Height + 5;
