@@ -8,6 +8,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using EdfLogic;
 using EdfFile;
 
@@ -55,7 +56,8 @@ namespace Dravevex
 
         /// <summary>
         /// CPAP has one line at the set pressure; the other modes a minimum (EPAP) line and a
-        /// maximum (IPAP) line across the whole width, at the Y their tooltips test.
+        /// maximum (IPAP) line across the whole width, at the Y their tooltips test. The lines
+        /// are dashed, so a pressure curve at the limit still shows.
         /// </summary>
         protected void DrawApMode(Graphics g)
         {
@@ -64,11 +66,13 @@ namespace Dravevex
                 return;
             }
             Pen minPen = new Pen(LeftScaleCtl.getMinPresColor(), 2);
+            minPen.DashStyle = DashStyle.Dash;
             float y = (m_maxV - m_minPres) * m_interV + 5;
             g.DrawLine(minPen, 0, y, Width, y);
             if (m_mode != APMODE_E.CPAP)
             {
                 Pen maxPen = new Pen(LeftScaleCtl.getMaxPresColor(), 2);
+                maxPen.DashStyle = DashStyle.Dash;
                 y = (m_maxV - m_maxPres) * m_interV + 5;
                 g.DrawLine(maxPen, 0, y, Width, y);
             }
