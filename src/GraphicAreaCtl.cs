@@ -426,9 +426,9 @@ namespace Dravevex
 
         #endregion
         /// <summary>
-        /// DrawLi is forwarded first. Pressure-limit lines take priority over hit strips, each
-        /// matching within 2 px of its Y: with m_maxV 20, m_minPres 4 and m_interV 8, the line is
-        /// at 133, so Y 131 to 135 shows it.
+        /// DrawLi is forwarded first. Pressure-limit lines (drawn when IsApLine) take priority
+        /// over hit strips, each matching within 2 px of its Y: with m_maxV 20, m_minPres 4 and
+        /// m_interV 8, the line is at 133, so Y 131 to 135 shows it.
         /// </summary>
         private void panelCurve_MouseMove(object sender, MouseEventArgs e)
         {
@@ -436,7 +436,7 @@ namespace Dravevex
             {
                 DrawLi(sender, e);
             }
-            if (m_mode == APMODE_E.CPAP)
+            if (IsApLine && m_mode == APMODE_E.CPAP)
             {
                 // show set pressure tooltip
                 String mp = DmLanguage.LoadString("setpres");
@@ -452,7 +452,7 @@ namespace Dravevex
                     return;
                 }
             }
-            else
+            else if (IsApLine)
             {
                 // show min presseure tooltip
                 String strMax = m_mode == APMODE_E.APAP ?
