@@ -25,8 +25,8 @@ namespace Dravevex
         /// </summary>
         private CEdfLogic m_logic = new CEdfLogic();
         /// <summary>
-        /// The dates of the day chooser, in the caller's order; null as the current day while
-        /// the list is empty.
+        /// The dates of the day chooser, in the caller's order; the chosen one is m_curDate, null
+        /// while the list is empty.
         /// </summary>
         private List<CMyDate> m_dateList = new List<CMyDate>();
         private CMyDate m_curDate = null;
