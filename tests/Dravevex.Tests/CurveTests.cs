@@ -1,6 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
+using DeviceCard;
+using EdfFile;
+using EdfLogic;
 using PubLib;
 using Xunit;
 
@@ -19,6 +25,68 @@ namespace Dravevex.Tests
             }
             ctrl.Refresh();
             Application.DoEvents();
+        }
+
+        private static object Field(object obj, Type type, string name)
+        {
+            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Three nights from 2026/03/02: CPAP, APAP with a session after midnight, bilevel S.
+        /// </summary>
+        [Fact]
+        public void CurveScreenShowsTheChosenNightInTheRulersWindow()
+        {
+            string card = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            CDeviceCard.WriteCard(card, 3, 42);
+            CEdfLogic logic = new CEdfLogic();
+            logic.SetDataPath(card);
+            CurveCtrl curve = new CurveCtrl();
+            curve.Size = new Size(1100, 700);
+            curve.setSize();
+            curve.setCtrlPos(new List<CURVEVIEW_E>((CURVEVIEW_E[])Enum.GetValues(typeof(CURVEVIEW_E))));
+            curve.setData(logic.TotalUsedDate(), logic);
+
+            // Before any paint the report gets the first window's ticks, noon to noon; the last
+            // night is chosen: bilevel, so the pressure row gets the two pressure lists.
+            Assert.Equal(13, curve.NameDic.Count);
+            Assert.Equal("12:00:00", new List<string>(curve.NameDic.Values)[0]);
+            Assert.Equal(new CMyDate(2026, 3, 4), curve.CurDate);
+            GraphicAreaCtl pres = Find<GraphicAreaCtl>(curve, "graphicAreaCtlTheraPres");
+            Assert.Null(Field(pres, typeof(CCurveCtrl), "m_edfList"));
+            Assert.NotEmpty((List<CEdfValueT>)Field(pres, typeof(CCurveCtrl), "m_edfInspList"));
+            Assert.NotEmpty((List<CEdfValueT>)Field(pres, typeof(CCurveCtrl), "m_edfExpList"));
+            GraphicAreaCtl eve = Find<GraphicAreaCtl>(curve, "graphicAreaCtlEvent");
+            Assert.NotEmpty(((Dictionary<string, CEdfData>)Field(eve, typeof(CCurveCtrl), "m_eveDic"))[CEdfParams.strApnea].EdfValue);
+
+            // The APAP night in the 1 h view, scrolled to 00:00 (index 144 of the 5 min names).
+            Find<ComboBox>(curve, "comboBoxDate").SelectedIndex = 1;
+            Assert.NotEmpty((List<CEdfValueT>)Field(pres, typeof(CCurveCtrl), "m_edfList"));
+            Assert.Null(Field(pres, typeof(CCurveCtrl), "m_edfInspList"));
+            Find<ComboBox>(curve, "comboBoxView").SelectedIndex = (int)VIEWMODE_E.VIEW_1H;
+            typeof(CurveCtrl).GetMethod("hScrollBar_Scroll", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(curve, new object[] { null, new ScrollEventArgs(ScrollEventType.ThumbPosition, 0, 144) });
+            Paint(curve);
+            Paint(curve);
+            Assert.Equal("00:00:00", new List<string>(curve.NameDic.Values)[0]);
+            GraphicAreaCtl flow = Find<GraphicAreaCtl>(curve, "graphicAreaCtlFlow");
+            Assert.Same(curve.NameDic, Field(flow, typeof(CCurveCtrl), "m_nameDic"));
+
+            // One hit strip per kept sample: the samples from 00:00 to the end of the session at
+            // 00:30, none from before midnight or after 01:00.
+            int width = new List<int>(curve.NameDic.Keys)[12];
+            List<CRectTip> strips = (List<CRectTip>)Field(flow, typeof(GraphicAreaCtl), "m_valueRList");
+            Assert.InRange(strips.Count, 300, 2000);
+            foreach (CRectTip strip in strips)
+            {
+                Assert.InRange(strip.MyRect.X, 0, width / 2 + 1);
+            }
         }
 
         [Fact]
