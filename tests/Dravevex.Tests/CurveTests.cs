@@ -87,6 +87,7 @@ namespace Dravevex.Tests
             {
                 Assert.InRange(strip.MyRect.X, 0, width / 2 + 1);
             }
+            Directory.Delete(card, true);
         }
 
         [Fact]
