@@ -11,8 +11,18 @@ using Xunit;
 
 namespace Dravevex.Tests
 {
-    public class GraphTests
+    public class GraphTests : IDisposable
     {
+        /// <summary>
+        /// The cards a test made, removed after it.
+        /// </summary>
+        List<string> m_cards = new List<string>();
+
+        public void Dispose()
+        {
+            m_cards.ForEach(card => Directory.Delete(card, true));
+        }
+
         static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -31,9 +41,10 @@ namespace Dravevex.Tests
         /// <summary>
         /// A stand-in card of so many nights (CPAP, APAP, S, ST in turn from 2026/03/02).
         /// </summary>
-        static CEdfLogic Card(int nights)
+        CEdfLogic Card(int nights)
         {
             string card = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            m_cards.Add(card);
             CDeviceCard.WriteCard(card, nights, 7);
             CEdfLogic logic = new CEdfLogic();
             logic.SetDataPath(card);
