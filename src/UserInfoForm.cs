@@ -364,11 +364,11 @@ namespace Dravevex
             {
                 usrInfo.Gender = GENDER_E.GENDER_FEMALE;
             }
-            // Only the file name after the last backslash is stored; an empty name records that
-            // there is no photo.
+            // Only the file name of the path is stored; an empty name records that there is no
+            // photo.
             if (File.Exists(m_strPhoto))
             {
-                usrInfo.Photo = this.m_strPhoto.Substring(this.m_strPhoto.LastIndexOf('\\') + 1);
+                usrInfo.Photo = Path.GetFileName(this.m_strPhoto);
             }
             else
             {
@@ -414,7 +414,7 @@ namespace Dravevex
 
             // Kept in a local because ClearPhoto below blanks m_strPhoto.
             String srcFile = m_strPhoto;
-            String desPath = System.IO.Path.Combine(usrMgr.DataPath, System.IO.Path.Combine(comboBoxUsrGroup.Text, m_patientId.ToString()));
+            String desPath = System.IO.Path.Combine(usrMgr.DataPath, System.IO.Path.Combine(usrMgr.GetGroupById(m_patientId), m_patientId.ToString()));
             // The photo is placed only if the patient folder already exists; this method never
             // creates it.
             if (File.Exists(srcFile) && Directory.Exists(desPath))

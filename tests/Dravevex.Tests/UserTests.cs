@@ -1,0 +1,246 @@
+/*
+ * Patients and groups through the forms as the program joins them: each test points the store at
+ * a fresh data folder, drives the forms' handlers and reads the store and the folders back.
+ * Modal windows the handlers open are answered from a timer.
+ */
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DmSpLocalizationMgr;
+using UserMgr;
+using Xunit;
+
+// Windows Forms under Mono is not safe on several threads at once, and the tests share one store
+// file: the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Dravevex.Tests
+{
+    public class UserTests : IDisposable
+    {
+        private const BindingFlags BF = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private readonly string m_data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+        public UserTests()
+        {
+            File.Delete(CUsrMgr.StoreFile());
+            new CUsrMgr().DataPath = m_data;
+        }
+
+        public void Dispose()
+        {
+            File.Delete(CUsrMgr.StoreFile());
+            foreach (string dir in new[] { m_data, m_data + "2" })
+            {
+                if (Directory.Exists(dir))
+                {
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
+
+        private static T Get<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, BF).GetValue(form);
+        }
+
+        private static void Set(object form, string box, string text)
+        {
+            Get<Control>(form, box).Text = text;
+        }
+
+        private static void Click(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BF).Invoke(form, new object[] { null, null });
+        }
+
+        /// <summary>
+        /// Runs the handler; the modal window it opens is handed to answer, which must close it.
+        /// Returns a message box's text.
+        /// </summary>
+        private static string Modal(object form, string handler, Action<Form> answer)
+        {
+            int open = Application.OpenForms.Count;
+            string text = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (Application.OpenForms.Count > open)
+                {
+                    timer.Stop();
+                    Form top = Application.OpenForms[Application.OpenForms.Count - 1];
+                    FieldInfo msg = top.GetType().GetField("msgbox_text", BF);
+                    text = msg == null ? null : (string)msg.GetValue(top);
+                    answer(top);
+                }
+            };
+            timer.Start();
+            Click(form, handler);
+            timer.Dispose();
+            return text;
+        }
+
+        private static int AddPatient(string photo)
+        {
+            using (UserInfoForm form = new UserInfoForm(-1))
+            {
+                form.Show();
+                Set(form, "textBoxFamilyName", "Zhang");
+                Set(form, "textBoxGivenName", "San");
+                Set(form, "textBoxHeight", "170");
+                form.GetType().GetField("m_strPhoto", BF).SetValue(form, photo);
+                Click(form, "buttonSave_Click");
+                return form.PatientId;
+            }
+        }
+
+        private static string[] Column(ListView list, int column)
+        {
+            return list.Items.Cast<ListViewItem>().Select(item => item.SubItems[column].Text).ToArray();
+        }
+
+        [Fact]
+        public void NewPatientWithPhotoIsListedAndOpened()
+        {
+            Directory.CreateDirectory(m_data);
+            string photo = Path.Combine(m_data, "face.png");
+            using (Bitmap bmp = new Bitmap(8, 8))
+            {
+                bmp.Save(photo);
+            }
+            int id = AddPatient(photo);
+            Assert.Equal("face.png", new CUsrMgr().GetUserById(id).Photo);
+            Assert.True(File.Exists(Path.Combine(m_data, "Default", id.ToString(), "face.png")));
+            using (UserListForm form = new UserListForm())
+            {
+                form.Show();
+                ListView rows = Get<ListView>(form, "listViewUsrList");
+                Assert.Equal(new[] { "Zhang" }, Column(rows, 0));
+                rows.Items[0].Selected = true;
+                Click(form, "buttonOpen_Click");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(id, form.UsrId);
+            }
+        }
+
+        [Fact]
+        public void EditChangesTheStoredRecord()
+        {
+            int id = AddPatient("");
+            using (UserInfoForm form = new UserInfoForm(id))
+            {
+                form.Show();
+                Assert.Equal("170", Get<TextBox>(form, "textBoxHeight").Text);
+                Set(form, "textBoxFamilyName", "Zhao");
+                Set(form, "textBoxCity", "Wuhan");
+                Click(form, "buttonSave_Click");
+            }
+            UserInfo info = new CUsrMgr().GetUserById(id);
+            Assert.Equal(new object[] { "Zhao", "San", "Wuhan", 170f }, new object[] { info.FamilyName, info.GivenName, info.City, info.Height });
+            Assert.Equal("Default", new CUsrMgr().GetGroupById(id));
+        }
+
+        [Fact]
+        public void RefusedInputsLeaveTheStoreAsItWas()
+        {
+            Action<Form> ok = f => f.DialogResult = DialogResult.OK;
+            using (UserInfoForm form = new UserInfoForm(-1))
+            {
+                form.Show();
+                Assert.Equal(DmLanguage.LoadString("inputname"), Modal(form, "buttonSave_Click", ok));
+                Set(form, "textBoxFamilyName", "Zhang");
+                Set(form, "textBoxGivenName", "San");
+                Set(form, "textBoxHeight", "25");
+                Assert.Equal(string.Format(DmLanguage.LoadString("inputdata"), 30, 250), Modal(form, "buttonSave_Click", ok));
+                Assert.Equal(-1, form.PatientId);
+            }
+            Assert.Empty(new CUsrMgr().GetUserInGroup("Default"));
+            using (CAddGroupForm form = new CAddGroupForm(null))
+            {
+                form.Show();
+                Assert.Equal(DmLanguage.LoadString("inputgroup"), Modal(form, "buttonOk_Click", ok));
+                Set(form, "textBoxGroupName", "Default");
+                Assert.Equal(DmLanguage.LoadString("groupexist"), Modal(form, "buttonOk_Click", ok));
+                Assert.True(form.Visible);
+            }
+            using (UserMgrForm form = new UserMgrForm())
+            {
+                form.Show();
+                Get<ListView>(form, "listViewUsrGroup").Items[0].Selected = true;
+                Assert.Equal(DmLanguage.LoadString("cannotdelgroup"), Modal(form, "buttonDelGroup_Click", ok));
+            }
+            Assert.NotEqual(0, new CUsrMgr().DelGroup("Default"));
+            Assert.Equal(new[] { "Default" }, new CUsrMgr().GetGroupList());
+        }
+
+        [Fact]
+        public void GroupIsAddedRenamedFilledAndDeleted()
+        {
+            int id = AddPatient("");
+            using (UserMgrForm form = new UserMgrForm())
+            {
+                form.Show();
+                ListView groups = Get<ListView>(form, "listViewUsrGroup");
+                Modal(form, "buttonAddGroup_Click", f => { Set(f, "textBoxGroupName", " Ward "); Click(f, "buttonOk_Click"); });
+                groups.Items[1].Selected = true;
+                Modal(form, "buttonRenameGroup_Click", f => { Set(f, "textBoxGroupName", "Ward 3"); Click(f, "buttonOk_Click"); });
+                groups.Items[0].Selected = true;
+                Click(form, "listViewUsrGroup_MouseClick");
+                Get<ListView>(form, "listViewUsrInfo").Items[0].Selected = true;
+                Modal(form, "buttonMoveToGroup_Click", f => Click(f, "buttonOk_Click"));
+                Assert.Equal(new[] { "Default", "Ward 3" }, Column(groups, 0));
+                Assert.Equal(new[] { "0", "1" }, Column(groups, 1));
+                Assert.Equal("Ward 3", new CUsrMgr().GetGroupById(id));
+                Assert.True(Directory.Exists(Path.Combine(m_data, "Ward 3", id.ToString())));
+                Assert.False(Directory.Exists(Path.Combine(m_data, "Default", id.ToString())));
+                groups.Items[1].Selected = true;
+                Modal(form, "buttonDelGroup_Click", f => f.DialogResult = DialogResult.OK);
+                Assert.Equal(new[] { "Default" }, Column(groups, 0));
+            }
+            Assert.Equal(new[] { "Default" }, new CUsrMgr().GetGroupList());
+            Assert.Null(new CUsrMgr().GetUserById(id));
+            Assert.False(Directory.Exists(Path.Combine(m_data, "Ward 3")));
+        }
+
+        [Fact]
+        public void DeletedPatientLosesRecordAndFolder()
+        {
+            int id = AddPatient("");
+            int raised = 0;
+            using (UserMgrForm form = new UserMgrForm())
+            {
+                form._setDelegate += () => raised++;
+                form.Show();
+                Get<ListView>(form, "listViewUsrGroup").Items[0].Selected = true;
+                Click(form, "listViewUsrGroup_MouseClick");
+                Get<ListView>(form, "listViewUsrInfo").Items[0].Selected = true;
+                Modal(form, "buttonDelUsr_Click", f => f.DialogResult = DialogResult.Yes);
+            }
+            Assert.Equal(1, raised);
+            Assert.Null(new CUsrMgr().GetUserById(id));
+            Assert.False(Directory.Exists(Path.Combine(m_data, "Default", id.ToString())));
+        }
+
+        [Fact]
+        public void NewDataFolderReceivesTheGroupsOnClose()
+        {
+            int id = AddPatient("");
+            string newPath = m_data + "2";
+            Directory.CreateDirectory(newPath);
+            using (UserMgrForm form = new UserMgrForm())
+            {
+                form.Show();
+                // The folder the user browses to in the folder dialog.
+                Set(form, "textBoxSavePath", newPath);
+                Modal(form, "buttonSavePath_Click", f => f.DialogResult = DialogResult.OK);
+                Assert.False(Directory.Exists(Path.Combine(newPath, "Default")));
+                form.Close();
+            }
+            Assert.Equal(newPath, new CUsrMgr().DataPath);
+            Assert.True(Directory.Exists(Path.Combine(newPath, "Default", id.ToString())));
+        }
+    }
+}
