@@ -303,11 +303,13 @@ namespace Dravevex
             UserMgrForm form = new UserMgrForm();
             form._setDelegate += UserDeleted;
             form.ShowDialog();
+            UserDeleted();
             OpenPatient(m_patientId);
         }
 
         /// <summary>
-        /// A patient deleted in group management is closed here if it was the open one.
+        /// A patient deleted in group management, alone or with its group, is closed here if it was
+        /// the open one.
         /// </summary>
         private void UserDeleted()
         {

@@ -13,10 +13,6 @@ using DmSpLocalizationMgr;
 using UserMgr;
 using Xunit;
 
-// Windows Forms under Mono is not safe on several threads at once, and the tests share one store
-// file: the test classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Dravevex.Tests
 {
     public class UserTests : IDisposable
@@ -54,7 +50,8 @@ namespace Dravevex.Tests
 
         private static void Click(object form, string handler)
         {
-            form.GetType().GetMethod(handler, BF).Invoke(form, new object[] { null, null });
+            MethodInfo method = form.GetType().GetMethod(handler, BF);
+            method.Invoke(form, new object[method.GetParameters().Length]);
         }
 
         /// <summary>
@@ -83,16 +80,21 @@ namespace Dravevex.Tests
             return text;
         }
 
-        private static int AddPatient(string photo)
+        private static void SavePatient(Form form, string photo)
+        {
+            Set(form, "textBoxFamilyName", "Zhang");
+            Set(form, "textBoxGivenName", "San");
+            Set(form, "textBoxHeight", "170");
+            form.GetType().GetField("m_strPhoto", BF).SetValue(form, photo);
+            Click(form, "buttonSave_Click");
+        }
+
+        private static int AddPatient()
         {
             using (UserInfoForm form = new UserInfoForm(-1))
             {
                 form.Show();
-                Set(form, "textBoxFamilyName", "Zhang");
-                Set(form, "textBoxGivenName", "San");
-                Set(form, "textBoxHeight", "170");
-                form.GetType().GetField("m_strPhoto", BF).SetValue(form, photo);
-                Click(form, "buttonSave_Click");
+                SavePatient(form, "");
                 return form.PatientId;
             }
         }
@@ -111,7 +113,14 @@ namespace Dravevex.Tests
             {
                 bmp.Save(photo);
             }
-            int id = AddPatient(photo);
+            int id;
+            using (CDravevex main = new CDravevex())
+            {
+                main.Show();
+                Modal(main, "CreateOneUser", f => SavePatient(f, photo));
+                id = main.PatientId;
+                Assert.EndsWith(": Zhang San", Get<Label>(main, "labelUser").Text);
+            }
             Assert.Equal("face.png", new CUsrMgr().GetUserById(id).Photo);
             Assert.True(File.Exists(Path.Combine(m_data, "Default", id.ToString(), "face.png")));
             using (UserListForm form = new UserListForm())
@@ -129,7 +138,7 @@ namespace Dravevex.Tests
         [Fact]
         public void EditChangesTheStoredRecord()
         {
-            int id = AddPatient("");
+            int id = AddPatient();
             using (UserInfoForm form = new UserInfoForm(id))
             {
                 form.Show();
@@ -179,36 +188,44 @@ namespace Dravevex.Tests
         [Fact]
         public void GroupIsAddedRenamedFilledAndDeleted()
         {
-            int id = AddPatient("");
-            using (UserMgrForm form = new UserMgrForm())
+            int id = AddPatient();
+            using (CDravevex main = new CDravevex())
             {
-                form.Show();
-                ListView groups = Get<ListView>(form, "listViewUsrGroup");
-                Modal(form, "buttonAddGroup_Click", f => { Set(f, "textBoxGroupName", " Ward "); Click(f, "buttonOk_Click"); });
-                groups.Items[1].Selected = true;
-                Modal(form, "buttonRenameGroup_Click", f => { Set(f, "textBoxGroupName", "Ward 3"); Click(f, "buttonOk_Click"); });
-                groups.Items[0].Selected = true;
-                Click(form, "listViewUsrGroup_MouseClick");
-                Get<ListView>(form, "listViewUsrInfo").Items[0].Selected = true;
-                Modal(form, "buttonMoveToGroup_Click", f => Click(f, "buttonOk_Click"));
-                Assert.Equal(new[] { "Default", "Ward 3" }, Column(groups, 0));
-                Assert.Equal(new[] { "0", "1" }, Column(groups, 1));
-                Assert.Equal("Ward 3", new CUsrMgr().GetGroupById(id));
-                Assert.True(Directory.Exists(Path.Combine(m_data, "Ward 3", id.ToString())));
-                Assert.False(Directory.Exists(Path.Combine(m_data, "Default", id.ToString())));
-                groups.Items[1].Selected = true;
-                Modal(form, "buttonDelGroup_Click", f => f.DialogResult = DialogResult.OK);
-                Assert.Equal(new[] { "Default" }, Column(groups, 0));
+                main.Show();
+                main.OpenPatient(id);
+                using (UserMgrForm form = new UserMgrForm())
+                {
+                    form.Show();
+                    ListView groups = Get<ListView>(form, "listViewUsrGroup");
+                    Modal(form, "buttonAddGroup_Click", f => { Set(f, "textBoxGroupName", " Ward "); Click(f, "buttonOk_Click"); });
+                    groups.Items[1].Selected = true;
+                    Modal(form, "buttonRenameGroup_Click", f => { Set(f, "textBoxGroupName", "Ward 3"); Click(f, "buttonOk_Click"); });
+                    groups.Items[0].Selected = true;
+                    Click(form, "listViewUsrGroup_MouseClick");
+                    Get<ListView>(form, "listViewUsrInfo").Items[0].Selected = true;
+                    Modal(form, "buttonMoveToGroup_Click", f => Click(f, "buttonOk_Click"));
+                    Assert.Equal(new[] { "Default", "Ward 3" }, Column(groups, 0));
+                    Assert.Equal(new[] { "0", "1" }, Column(groups, 1));
+                    Assert.Equal("Ward 3", new CUsrMgr().GetGroupById(id));
+                    Assert.True(Directory.Exists(Path.Combine(m_data, "Ward 3", id.ToString())));
+                    Assert.False(Directory.Exists(Path.Combine(m_data, "Default", id.ToString())));
+                    groups.Items[1].Selected = true;
+                    Modal(form, "buttonDelGroup_Click", f => f.DialogResult = DialogResult.OK);
+                    Assert.Equal(new[] { "Default" }, Column(groups, 0));
+                }
+                Assert.Equal(new[] { "Default" }, new CUsrMgr().GetGroupList());
+                Assert.Null(new CUsrMgr().GetUserById(id));
+                Assert.False(Directory.Exists(Path.Combine(m_data, "Ward 3")));
+                // The main window closes its open patient when the group went with it.
+                Modal(main, "menuGroup_Click", f => f.Close());
+                Assert.Equal(-1, main.PatientId);
             }
-            Assert.Equal(new[] { "Default" }, new CUsrMgr().GetGroupList());
-            Assert.Null(new CUsrMgr().GetUserById(id));
-            Assert.False(Directory.Exists(Path.Combine(m_data, "Ward 3")));
         }
 
         [Fact]
         public void DeletedPatientLosesRecordAndFolder()
         {
-            int id = AddPatient("");
+            int id = AddPatient();
             int raised = 0;
             using (UserMgrForm form = new UserMgrForm())
             {
@@ -227,7 +244,7 @@ namespace Dravevex.Tests
         [Fact]
         public void NewDataFolderReceivesTheGroupsOnClose()
         {
-            int id = AddPatient("");
+            int id = AddPatient();
             string newPath = m_data + "2";
             Directory.CreateDirectory(newPath);
             using (UserMgrForm form = new UserMgrForm())
