@@ -64,7 +64,7 @@ namespace UserMgr
             }
         }
 
-        public static string StoreFile()
+        private static string StoreFile()
         {
             return Path.Combine(CPubLib.GetBaseDirectory(), "Users.xml");
         }

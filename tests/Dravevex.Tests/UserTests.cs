@@ -18,17 +18,18 @@ namespace Dravevex.Tests
     public class UserTests : IDisposable
     {
         private const BindingFlags BF = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private static readonly string m_store = Path.Combine(PubLib.CPubLib.GetBaseDirectory(), "Users.xml");
         private readonly string m_data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
         public UserTests()
         {
-            File.Delete(CUsrMgr.StoreFile());
+            File.Delete(m_store);
             new CUsrMgr().DataPath = m_data;
         }
 
         public void Dispose()
         {
-            File.Delete(CUsrMgr.StoreFile());
+            File.Delete(m_store);
             foreach (string dir in new[] { m_data, m_data + "2" })
             {
                 if (Directory.Exists(dir))
