@@ -1430,7 +1430,11 @@ namespace Dravevex
             dlg.WindowState = FormWindowState.Maximized;
             dlg.Document = printDocument1;
             dlg.Text = GetPrintTitle();
+            // Mono's preview leaves its own controller on the document, so the next print would
+            // only render into the preview again; the document gets its controller back.
+            PrintController controller = printDocument1.PrintController;
             dlg.ShowDialog();
+            printDocument1.PrintController = controller;
             // Brings back the control the user was viewing before the preview.
             m_printCtrlIndex = temp;
             if (m_printCtrlCount > 1)
