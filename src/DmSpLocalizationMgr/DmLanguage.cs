@@ -69,7 +69,7 @@ namespace DmSpLocalizationMgr
             {
                 return;
             }
-            Dictionary<string, string> textDic = new Dictionary<string, string>();
+            m_textDic = new Dictionary<string, string>();
             XmlDocument doc = new XmlDocument();
             doc.Load(FilePath());
             string current = doc.DocumentElement.GetAttribute("current");
@@ -77,10 +77,8 @@ namespace DmSpLocalizationMgr
             foreach (XmlElement text in doc.DocumentElement.GetElementsByTagName("Text"))
             {
                 string value = text.GetAttribute(m_language.ToString());
-                textDic[text.GetAttribute("key")] = value.Length > 0 ? value : text.GetAttribute(MULTILAN_E.LAN_CHS.ToString());
+                m_textDic[text.GetAttribute("key")] = value.Length > 0 ? value : text.GetAttribute(MULTILAN_E.LAN_CHS.ToString());
             }
-            // Set only when full: the report's worker threads read texts too.
-            m_textDic = textDic;
         }
     }
 }
