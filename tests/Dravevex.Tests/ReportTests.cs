@@ -1,3 +1,8 @@
+/*
+ * The report through CPreViewPrintForm as the main window opens it, on a patient whose folder
+ * holds a stand-in card: each mode's page and control counts against the form's own comments,
+ * the PDF that saveToPdf writes, the paging rules under it, and the clinic settings.
+ */
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -5,21 +10,42 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
+using DeviceCard;
 using Dravevex.Print;
 using EdfLogic;
+using PdfSharp.Pdf.IO;
 using PubLib;
+using UserMgr;
 using Xunit;
 
 namespace Dravevex.Tests
 {
-    public class ReportTests
+    public class ReportTests : IDisposable
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        static readonly string m_store = Path.Combine(CPubLib.GetBaseDirectory(), "Users.xml");
+        readonly string m_data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
-        static object Field(object o, string name)
+        public ReportTests()
         {
-            return o.GetType().GetField(name, Any).GetValue(o);
+            File.Delete(m_store);
+            new CUsrMgr().DataPath = m_data;
+        }
+
+        public void Dispose()
+        {
+            File.Delete(m_store);
+            if (Directory.Exists(m_data))
+            {
+                Directory.Delete(m_data, true);
+            }
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Any).GetValue(o);
         }
 
         static object Call(object o, string name, params object[] args)
@@ -27,40 +53,151 @@ namespace Dravevex.Tests
             return o.GetType().GetMethod(name, Any).Invoke(o, args);
         }
 
-        [Fact]
-        public void ClinicSettingsSaveAndReload()
+        /// <summary>
+        /// A stored patient whose folder holds a card of so many nights from 2026/03/02.
+        /// </summary>
+        CEdfLogic Patient(int nights, out int id)
         {
-            string dir = CPubLib.GetBaseDirectory();
-            string xml = File.ReadAllText("HospitalInfo.xml");
-            string logoDir = Path.Combine(dir, "HospiImage");
-            byte[] blank = File.ReadAllBytes(Path.Combine(logoDir, "HospiImage.png"));
-            string logo = Path.Combine(Path.GetTempPath(), "clinic logo.bmp");
-            new Bitmap(30, 20).Save(logo, ImageFormat.Bmp);
-            try
-            {
-                CHospiSettingForm form = new CHospiSettingForm();
-                form.Show();
-                // The shipped blank logo is found, so name and address save without a new one.
-                Assert.NotNull(((PictureBox)Field(form, "pictureBoxHospiLogo")).Image);
-                ((TextBox)Field(form, "textBoxHospiName")).Text = "North Clinic";
-                ((TextBox)Field(form, "textBoxHospiAdress")).Text = "1 Main St";
-                form.GetType().GetField("m_strPhoto", Any).SetValue(form, logo);
-                Call(form, "buttonSave_Click", null, EventArgs.Empty);
+            UserInfo info = new UserInfo { FamilyName = "Chen", GivenName = "Mei" };
+            new CUsrMgr().AddOneUser("Default", info);
+            id = info.PatientId;
+            string folder = Path.Combine(m_data, "Default", id.ToString());
+            CDeviceCard.WriteCard(folder, nights, 42);
+            CEdfLogic logic = new CEdfLogic();
+            logic.SetDataPath(folder);
+            return logic;
+        }
 
-                form = new CHospiSettingForm();
-                form.Show();
-                Assert.Equal("North Clinic", ((TextBox)Field(form, "textBoxHospiName")).Text);
-                Assert.Equal("1 Main St", ((TextBox)Field(form, "textBoxHospiAdress")).Text);
-                Assert.Equal(new[] { "HospiImage.bmp" }, Directory.GetFiles(logoDir).Select(Path.GetFileName));
-                Assert.Equal(new Size(30, 20), ((PictureBox)Field(form, "pictureBoxHospiLogo")).Image.Size);
-                form.Close();
-            }
-            finally
+        /// <summary>
+        /// Opens the report as CDravevex.ReportPreview does; showing it builds the gram mode.
+        /// </summary>
+        static CPreViewPrintForm Report(CEdfLogic logic, int id, List<CMyDate> dates, List<CURVEVIEW_E> curves, List<GRAMVIEW_E> grams)
+        {
+            CPreViewPrintForm form = new CPreViewPrintForm(dates, curves, grams, new Dictionary<int, string>(), VIEWMODE_E.VIEW_24H);
+            form.setData(logic, id, dates[0]);
+            form.Show();
+            return form;
+        }
+
+        /// <summary>
+        /// Picks a mode in the combo box and answers the date dialog it opens with OK (all dates).
+        /// </summary>
+        static void Mode(CPreViewPrintForm form, PRINTMODE_E mode)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
             {
-                File.WriteAllText("HospitalInfo.xml", xml);
-                CHospiSettingForm.DeleteFolder(logoDir);
-                File.WriteAllBytes(Path.Combine(logoDir, "HospiImage.png"), blank);
+                Form dialog = Application.OpenForms.OfType<CDateChooseForm>().FirstOrDefault();
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    dialog.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            Field<ComboBox>(form, "comboBoxMode").SelectedIndex = (int)mode;
+            timer.Dispose();
+        }
+
+        /// <summary>
+        /// Asserts the mode's page and control counts, then saves the PDF as "save as" does after
+        /// its file dialog and asserts the PDF has that many pages.
+        /// </summary>
+        void Check(CPreViewPrintForm form, int pages, int ctrls)
+        {
+            Assert.Equal(pages, Field<int>(form, "m_pageCount"));
+            Assert.Equal(ctrls, Field<int>(form, "m_printCtrlCount"));
+            string file = Path.Combine(m_data, "report.pdf");
+            form.GetType().GetField("m_printCtrlIndex", Any).SetValue(form, 0);
+            if (ctrls > 1)
+            {
+                Call(form, "setCtrlData");
+                Call(form, "setCtrlView", false);
             }
+            Assert.True((bool)Call(form, "saveToPdf", file));
+            PdfSharp.Pdf.PdfDocument pdf = PdfReader.Open(file, PdfDocumentOpenMode.Import);
+            Assert.Equal(pages, pdf.PageCount);
+            // Each page is its 750 x 1090 bitmap at 96 dpi.
+            Assert.Contains("562.5 0 0 817.5", Encoding.ASCII.GetString(pdf.Pages[0].Contents.CreateSingleContent().Stream.UnfilteredValue));
+        }
+
+        [Fact]
+        public void ReportBuildsEveryModeAndSavesItsPages()
+        {
+            int id;
+            CEdfLogic logic = Patient(20, out id);
+            List<CURVEVIEW_E> curves = new List<CURVEVIEW_E> { CURVEVIEW_E.CURVE_THERAPY, CURVEVIEW_E.CURVE_FLOW, CURVEVIEW_E.CURVE_LEAK };
+            List<GRAMVIEW_E> grams = Enum.GetValues(typeof(GRAMVIEW_E)).Cast<GRAMVIEW_E>().ToList();
+            using (CPreViewPrintForm form = Report(logic, id, logic.TotalUsedDate().GetRange(0, 3), curves, grams))
+            {
+                Assert.Equal("Chen Mei", Field<Label>(form, "labelNameV").Text);
+                Assert.Equal("SN00000042", Field<Label>(form, "labelDevSNV").Text);
+                // Gram at once: 20 nights are one group, whose 10 grams are 10 bands: 3 pages.
+                Check(form, 3, 1);
+                // The whole panel with its charts, also below what its scrolling parent shows.
+                Panel panelData = Field<Panel>(form, "panelData");
+                int shown = Field<Panel>(form, "panelPrint").Height;
+                using (Bitmap bmp = PanleBmp.GetBitmap(panelData))
+                {
+                    Assert.Equal(panelData.Height, bmp.Height);
+                    Assert.Contains(Enumerable.Range(shown, bmp.Height - shown), y => bmp.GetPixel(200, y).ToArgb() == Color.LightGray.ToArgb());
+                }
+
+                Mode(form, PRINTMODE_E.MODE_STATICS);
+                Check(form, 1, 1);
+
+                // 3 dates with 3 curves give 9 bands: 3 pages in 2 controls, paged through.
+                Mode(form, PRINTMODE_E.MODE_CURVE);
+                Assert.Equal(2, Field<List<CMultiPrintCurveCtrl>>(form, "m_printCurveCtrlList").Count);
+                Assert.True(Field<Button>(form, "buttonNext").Visible);
+                Call(form, "buttonNext_Click", null, EventArgs.Empty);
+                Assert.Equal("2", Field<TextBox>(form, "textBoxIndex").Text);
+                Assert.False(Field<Button>(form, "buttonNext").Enabled);
+                Check(form, 3, 2);
+
+                // Two curve controls and one gram control give 6 pages.
+                Mode(form, PRINTMODE_E.MODE_All);
+                Check(form, 6, 2);
+            }
+        }
+
+        [Fact]
+        public void PagingRules()
+        {
+            int id;
+            CEdfLogic logic = Patient(65, out id);
+            List<CMyDate> dates = logic.TotalUsedDate();
+            List<GRAMVIEW_E> grams = new List<GRAMVIEW_E> { GRAMVIEW_E.GRAM_TIME, GRAMVIEW_E.GRAM_USAGE, GRAMVIEW_E.GRAM_AHI, GRAMVIEW_E.GRAM_LEAK };
+            // Four grams hold two date groups per control: the report counts the controls it
+            // built (two) rather than waiting for the three its estimate expects.
+            using (CPreViewPrintForm form = Report(logic, id, dates, new List<CURVEVIEW_E>(), new List<GRAMVIEW_E>(grams)))
+            {
+                Assert.Equal(2, Field<List<CMultiPrintGramCtrl>>(form, "m_printGramCtrlList").Count);
+                Assert.Equal(2, Field<int>(form, "m_printCtrlCount"));
+                // A group spans GetPageDays() days from its first: 03/02-03/31, 04/01-04/30, 05/01-05/05.
+                Dictionary<int, List<CMyDate>> dic = Field<Dictionary<int, List<CMyDate>>>(form, "m_dateDic");
+                dic.Clear();
+                Call(form, "getDateList");
+                Assert.Equal(new[] { 30, 30, 5 }, dic.Values.Select(l => l.Count));
+                Assert.Equal(new CMyDate(2026, 4, 1), dic[1][0]);
+
+                // Pages of 4 rows (780) fit twice under 1560, so the third group crosses; later
+                // pages lose the time gram.
+                CMultiPrintGramCtrl gram = new CMultiPrintGramCtrl();
+                gram.setCtrlPos(grams);
+                gram.setData(logic, dates, dic);
+                Assert.True(gram.isCrossPage());
+                Assert.Equal(new[] { 0, 1 }, gram.GetKeys());
+                Assert.Equal(1560, gram.GetHeight());
+                Assert.DoesNotContain(GRAMVIEW_E.GRAM_TIME, grams);
+            }
+            // Curves 390 high go at 0, 390 and 780; the fourth date crosses with index 3.
+            CMultiPrintCurveCtrl curve = new CMultiPrintCurveCtrl();
+            curve.setCtrlPos(new List<CURVEVIEW_E> { CURVEVIEW_E.CURVE_THERAPY, CURVEVIEW_E.CURVE_FLOW });
+            curve.setData(logic, dates.GetRange(0, 5), dates[0], new Dictionary<int, string>(), VIEWMODE_E.VIEW_24H);
+            Assert.True(curve.isCrossPage());
+            Assert.Equal(3, curve.GetDateIndex());
+            Assert.Equal(1170, curve.GetHeight());
         }
 
         [Fact]
@@ -81,6 +218,43 @@ namespace Dravevex.Tests
             Assert.Equal(new[] { 5, 6, 7 }, hours(5, 20, 3600));
             // A full day from noon wraps to 25 hours.
             Assert.Equal(25, hours(12, 0, 24 * 3600).Count);
+        }
+
+        [Fact]
+        public void ClinicSettingsSaveAndReload()
+        {
+            string dir = CPubLib.GetBaseDirectory();
+            string xml = File.ReadAllText("HospitalInfo.xml");
+            string logoDir = Path.Combine(dir, "HospiImage");
+            byte[] blank = File.ReadAllBytes(Path.Combine(logoDir, "HospiImage.png"));
+            string logo = Path.Combine(Path.GetTempPath(), "clinic logo.bmp");
+            new Bitmap(30, 20).Save(logo, ImageFormat.Bmp);
+            try
+            {
+                CHospiSettingForm form = new CHospiSettingForm();
+                form.Show();
+                // The shipped blank logo is found, so name and address save without a new one.
+                Assert.NotNull(Field<PictureBox>(form, "pictureBoxHospiLogo").Image);
+                Field<TextBox>(form, "textBoxHospiName").Text = "North Clinic";
+                Field<TextBox>(form, "textBoxHospiAdress").Text = "1 Main St";
+                form.GetType().GetField("m_strPhoto", Any).SetValue(form, logo);
+                Call(form, "buttonSave_Click", null, EventArgs.Empty);
+
+                form = new CHospiSettingForm();
+                form.Show();
+                Assert.Equal("North Clinic", Field<TextBox>(form, "textBoxHospiName").Text);
+                Assert.Equal("1 Main St", Field<TextBox>(form, "textBoxHospiAdress").Text);
+                Assert.Equal(new[] { "HospiImage.bmp" }, Directory.GetFiles(logoDir).Select(Path.GetFileName));
+                Assert.Equal(new Size(30, 20), Field<PictureBox>(form, "pictureBoxHospiLogo").Image.Size);
+                form.Close();
+            }
+            finally
+            {
+                File.WriteAllText("HospitalInfo.xml", xml);
+                CHospiSettingForm.DeleteFolder(logoDir);
+                File.WriteAllBytes(Path.Combine(logoDir, "HospiImage.png"), blank);
+                File.Delete(logo);
+            }
         }
     }
 }
