@@ -102,6 +102,7 @@ namespace Dravevex.Tests
             Assert.Equal("2", Text(statics, "labelTotalDaysV"));
             Assert.NotEqual(ahi, Text(statics, "labelAhiV"));
             Assert.NotEqual(ipap, Text(statics, "labelIpapMaxV"));
+            Directory.Delete(card, true);
         }
 
         [Fact]
@@ -134,6 +135,7 @@ namespace Dravevex.Tests
             CEdfValueT eve = Assert.Single(logic.GetEdfData(date)[CEdfParams.strApnea].EdfValue);
             Assert.Equal(40500, eve.TimeMs);
             Assert.Equal(12f, eve.EdfValue);
+            Directory.Delete(card, true);
         }
 
         [Fact]
@@ -174,6 +176,7 @@ namespace Dravevex.Tests
             Assert.Equal(10, share.Count);
             Assert.Equal(2, share[4].PresNum);
             Assert.Equal(20, share[13].PresTotal);
+            Directory.Delete(card, true);
 
             // Before any patient is open the figures are zero.
             Assert.Equal(0, new CEdfLogic().GetUsageData(new List<CMyDate>()).TotalSecs);
