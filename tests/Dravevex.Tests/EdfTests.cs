@@ -8,6 +8,7 @@ using DeviceCard;
 using EdfFile;
 using EdfLogic;
 using PubLib;
+using UserMgr;
 using Xunit;
 
 namespace Dravevex.Tests
@@ -61,47 +62,72 @@ namespace Dravevex.Tests
             return parent.Controls.Find(name, true)[0].Text;
         }
 
-        [Fact]
-        public void CardFillsSettingAndStatisticsScreens()
+        private static void Click(object target, string handler)
         {
-            string card = NewCard();
+            target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void ImportedCardFillsSettingAndStatisticsScreens()
+        {
+            string store = Path.Combine(CPubLib.GetBaseDirectory(), "Users.xml");
+            string data = NewCard(), card = NewCard();
             int sec = CDeviceCard.WriteCard(card, 5, 42);
-            CEdfLogic logic = new CEdfLogic();
-            logic.SetDataPath(card);
-            List<CMyDate> dates = logic.TotalUsedDate();
-
-            SettingCtrl setting = new SettingCtrl();
-            setting.setData(dates, logic);
-            ListView list = (ListView)setting.Controls.Find("listViewSet", true)[0];
-            Assert.Equal(5, list.Items.Count);
-            string[] modes = { "CPAP", "APAP", "S", "ST", "CPAP" };
-            for (int i = 0; i < 5; i++)
+            File.Delete(store);
+            new CUsrMgr().DataPath = data;
+            UserInfo info = new UserInfo();
+            new CUsrMgr().AddOneUser("Default", info);
+            using (CDravevex main = new CDravevex())
             {
-                // Set pressure for CPAP, minimum for APAP, IPAP for the bilevel nights.
-                Assert.Equal(modes[i], list.Items[i].SubItems[1].Text);
-                Assert.Equal(i % 4 == 0, list.Items[i].SubItems[2].Text.Length > 0);
-                Assert.Equal(i % 4 == 1, list.Items[i].SubItems[3].Text.Length > 0);
-                Assert.Equal(i % 4 > 1, list.Items[i].SubItems[9].Text.Length > 0);
+                main.OpenPatient(info.PatientId);
+                Assert.True(main.ImportCard(card));
+                Assert.Equal("SN00000042", main.Logic.GetProductSN());
+
+                main.m_mode = DATAMODE_E.MODE_SETTING;
+                main.ShowPanel();
+                ListView list = (ListView)main.CurPanel.Controls.Find("listViewSet", true)[0];
+                Assert.Equal(5, list.Items.Count);
+                string[] modes = { "CPAP", "APAP", "S", "ST", "CPAP" };
+                for (int i = 0; i < 5; i++)
+                {
+                    // Set pressure for CPAP, minimum for APAP, IPAP for the bilevel nights.
+                    Assert.Equal(modes[i], list.Items[i].SubItems[1].Text);
+                    Assert.Equal(i % 4 == 0, list.Items[i].SubItems[2].Text.Length > 0);
+                    Assert.Equal(i % 4 == 1, list.Items[i].SubItems[3].Text.Length > 0);
+                    Assert.Equal(i % 4 > 1, list.Items[i].SubItems[9].Text.Length > 0);
+                }
+
+                main.m_mode = DATAMODE_E.MODE_STATICS;
+                main.ShowPanel();
+                Control statics = main.CurPanel;
+                CMyTime total = CPubLib.SecToTime(sec);
+                Assert.Equal(total.Hour + ":" + total.Minute + ":" + total.Second, Text(statics, "labelTotalTimeV"));
+                Assert.Equal("5", Text(statics, "labelTotalDaysV"));
+                Assert.Equal(main.Logic.GetParamData(main.DateList).AhiData.Ahi.ToString("f1"), Text(statics, "labelAhiV"));
+                string ahi = Text(statics, "labelAhiV"), ipap = Text(statics, "labelIpapMaxV");
+
+                // The date dialog is answered from a timer: the second day first, then the first.
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    CDateChooseForm form = Application.OpenForms[Application.OpenForms.Count - 1] as CDateChooseForm;
+                    if (form != null)
+                    {
+                        timer.Stop();
+                        ((ComboBox)form.Controls.Find("comboBoxFrom", true)[0]).SelectedIndex = 1;
+                        ((ComboBox)form.Controls.Find("comboBoxTo", true)[0]).SelectedIndex = 0;
+                        Click(form, "buttonOk_Click");
+                    }
+                };
+                timer.Start();
+                Click(main, "menuChooseDate_Click");
+                timer.Dispose();
+                Assert.Equal("2", Text(statics, "labelTotalDaysV"));
+                Assert.NotEqual(ahi, Text(statics, "labelAhiV"));
+                Assert.NotEqual(ipap, Text(statics, "labelIpapMaxV"));
             }
-
-            CPrintStaticsCtrl statics = new CPrintStaticsCtrl();
-            statics.setData(logic, dates);
-            CMyTime total = CPubLib.SecToTime(sec);
-            Assert.Equal(total.Hour + ":" + total.Minute + ":" + total.Second, Text(statics, "labelTotalTimeV"));
-            Assert.Equal("5", Text(statics, "labelTotalDaysV"));
-            Assert.Equal(logic.GetParamData(dates).AhiData.Ahi.ToString("f1"), Text(statics, "labelAhiV"));
-            string ahi = Text(statics, "labelAhiV"), ipap = Text(statics, "labelIpapMaxV");
-
-            CDateChooseForm form = new CDateChooseForm();
-            form.setDateList(dates);
-            ((ComboBox)form.Controls.Find("comboBoxFrom", true)[0]).SelectedIndex = 1;
-            ((ComboBox)form.Controls.Find("comboBoxTo", true)[0]).SelectedIndex = 0;
-            typeof(CDateChooseForm).GetMethod("buttonOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-            Assert.Equal(DialogResult.OK, form.DialogResult);
-            statics.setData(logic, form.getDateList());
-            Assert.Equal("2", Text(statics, "labelTotalDaysV"));
-            Assert.NotEqual(ahi, Text(statics, "labelAhiV"));
-            Assert.NotEqual(ipap, Text(statics, "labelIpapMaxV"));
+            File.Delete(store);
+            Directory.Delete(data, true);
             Directory.Delete(card, true);
         }
 
