@@ -136,7 +136,7 @@ namespace DeviceCard
             CEdfSignal exp = bilevel ? Add(signals, CEdfParams.strExp, "hPa", 0, 40, 10, 30, records) : null;
             CEdfSignal flow = Add(signals, CEdfParams.strFlow, "L/min", -200, 200, 10, 300, records);
             CEdfSignal ffl = Add(signals, CEdfParams.strFfl, string.Empty, 0, 1, 100, 30, records);
-            CEdfSignal snore = Add(signals, CEdfParams.strSnore, string.Empty, 0, 5, 10, 30, records);
+            CEdfSignal snore = Add(signals, CEdfParams.strSnore, string.Empty, 0, 1, 100, 30, records);
             CEdfSignal leak = Add(signals, CEdfParams.strLeak, "L/min", 0, 200, 10, 30, records);
             AddSetting(signals, CEdfParams.strMode, (int)mode, records);
             AddSetting(signals, CEdfParams.strSetPres, set.SetPres, records);
@@ -166,7 +166,7 @@ namespace DeviceCard
                 mouthLeak = mouthLeak > 0 ? mouthLeak - 1 : rnd.Next(3000) == 0 ? 150 : 0;
                 leak.Values[k] = baseLeak + (mouthLeak > 0 ? 30 : 0);
                 ffl.Values[k] = s == 2 ? 0.5f + 0.3f * (float)rnd.NextDouble() : 0.1f * (float)rnd.NextDouble();
-                snore.Values[k] = s == 2 || rnd.Next(50) == 0 ? 1 + rnd.Next(30) / 10f : 0;
+                snore.Values[k] = s == 2 || rnd.Next(50) == 0 ? 0.2f + rnd.Next(9) / 10f : 0;
             }
             // Flow at 5 Hz: breaths of 3.5 to 5 s, shallow in a hypopnea, nearly none in an apnea.
             double phase = 0, period = 3.5 + rnd.NextDouble() * 1.5;
