@@ -104,7 +104,7 @@ namespace Dravevex
 
         /// <summary>
         /// Slot width is the width less 10 over GetPageDays(); with 649 pixels each of the 30
-        /// slots is 21 pixels and the first date sits at x 15.
+        /// slots is 21.3 pixels and the first date sits at x 15.65.
         /// </summary>
         private float GetDayPos(CMyDate date)
         {
@@ -224,7 +224,7 @@ namespace Dravevex
             foreach (CUsageInfo info in m_infoList)
             {
                 float x = GetDayPos(info.Date);
-                if (x < 0 || info.UseList == null)
+                if (x < 0)
                 {
                     continue;
                 }

@@ -1,9 +1,10 @@
 /*
  * The modal progress window the report shows while worker threads build its controls or export
  * the PDF: a line of text over a progress bar. The UI thread shows it with ShowDialog; the
- * workers move the bar, change the texts and hide it, so every call that comes from another
- * thread is passed to the form's own thread through Invoke. Hiding ends ShowDialog, and the same
- * form is shown again for the next job; Reset puts the bar and the texts back between jobs.
+ * workers move the bar, change the texts and hide it, so while the window exists every call that
+ * comes from another thread is passed to the form's own thread through Invoke (without a window,
+ * before or between showings, the values are just set). Hiding ends ShowDialog, and the same form
+ * is shown again for the next job; Reset puts the bar and the texts back between jobs.
  */
 using System;
 using System.Drawing;
