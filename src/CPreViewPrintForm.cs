@@ -883,11 +883,14 @@ namespace Dravevex
             labelPrintMode.Text = m_strMode[(int)m_printMode];
             getDateList();
             int dateTotal = 0;
-            if (m_gramList.Contains(GRAMVIEW_E.GRAM_TIME))
+            // Only the first control has the time, inspiration-time and expiration-time grams.
+            int timeCount = m_gramList.FindAll(view => view == GRAMVIEW_E.GRAM_TIME
+                || view == GRAMVIEW_E.GRAM_INSPTIME || view == GRAMVIEW_E.GRAM_EXPTIME).Count;
+            if (timeCount > 0)
             {
-                // The time gram is counted once rather than per group. 3 groups with 4 grams
+                // The time grams are counted once rather than per group. 3 groups with 4 grams
                 // including time give 3 * 3 + 1 = 10 bands.
-                dateTotal = m_dateDic.Count * (m_gramList.Count - 1) + 1;
+                dateTotal = m_dateDic.Count * (m_gramList.Count - timeCount) + timeCount;
             }
             else
             {

@@ -165,32 +165,42 @@ namespace Dravevex.Tests
         public void PagingRules()
         {
             int id;
-            CEdfLogic logic = Patient(65, out id);
+            CEdfLogic logic = Patient(35, out id);
             List<CMyDate> dates = logic.TotalUsedDate();
             List<GRAMVIEW_E> grams = new List<GRAMVIEW_E> { GRAMVIEW_E.GRAM_TIME, GRAMVIEW_E.GRAM_USAGE, GRAMVIEW_E.GRAM_AHI, GRAMVIEW_E.GRAM_LEAK };
-            // Four grams hold two date groups per control: the report counts the controls it
-            // built (two) rather than waiting for the three its estimate expects.
+            // Four grams hold both date groups in one control: the report counts the control it
+            // built rather than waiting for the two its estimate (7 bands) expects.
             using (CPreViewPrintForm form = Report(logic, id, dates, new List<CURVEVIEW_E>(), new List<GRAMVIEW_E>(grams)))
             {
-                Assert.Equal(2, Field<List<CMultiPrintGramCtrl>>(form, "m_printGramCtrlList").Count);
-                Assert.Equal(2, Field<int>(form, "m_printCtrlCount"));
-                // A group spans GetPageDays() days from its first: 03/02-03/31, 04/01-04/30, 05/01-05/05.
+                Assert.Single(Field<List<CMultiPrintGramCtrl>>(form, "m_printGramCtrlList"));
+                Assert.Equal(1, Field<int>(form, "m_printCtrlCount"));
+                Assert.Equal(2, Field<int>(form, "m_pageCount"));
+                // A group spans GetPageDays() days from its first: 03/02-03/31, then 04/01-04/05.
                 Dictionary<int, List<CMyDate>> dic = Field<Dictionary<int, List<CMyDate>>>(form, "m_dateDic");
                 dic.Clear();
                 Call(form, "getDateList");
-                Assert.Equal(new[] { 30, 30, 5 }, dic.Values.Select(l => l.Count));
+                Assert.Equal(new[] { 30, 5 }, dic.Values.Select(l => l.Count));
                 Assert.Equal(new CMyDate(2026, 4, 1), dic[1][0]);
-
-                // Pages of 4 rows (780) fit twice under 1560, so the third group crosses; later
-                // pages lose the time gram.
-                CMultiPrintGramCtrl gram = new CMultiPrintGramCtrl();
-                gram.setCtrlPos(grams);
-                gram.setData(logic, dates, dic);
-                Assert.True(gram.isCrossPage());
-                Assert.Equal(new[] { 0, 1 }, gram.GetKeys());
-                Assert.Equal(1560, gram.GetHeight());
-                Assert.DoesNotContain(GRAMVIEW_E.GRAM_TIME, grams);
             }
+            // All grams: 10 bands, then 7 without the three time grams, give 4 pages.
+            using (CPreViewPrintForm form = Report(logic, id, dates, new List<CURVEVIEW_E>(), Enum.GetValues(typeof(GRAMVIEW_E)).Cast<GRAMVIEW_E>().ToList()))
+            {
+                Check(form, 4, 2);
+            }
+
+            // Pages of 4 rows (780) fit twice under 1560, so a third group crosses; later pages
+            // lose the time gram.
+            Dictionary<int, List<CMyDate>> groups = new Dictionary<int, List<CMyDate>>
+            {
+                { 0, dates.GetRange(0, 10) }, { 1, dates.GetRange(10, 10) }, { 2, dates.GetRange(20, 10) }
+            };
+            CMultiPrintGramCtrl gram = new CMultiPrintGramCtrl();
+            gram.setCtrlPos(grams);
+            gram.setData(logic, dates, groups);
+            Assert.True(gram.isCrossPage());
+            Assert.Equal(new[] { 0, 1 }, gram.GetKeys());
+            Assert.Equal(1560, gram.GetHeight());
+            Assert.DoesNotContain(GRAMVIEW_E.GRAM_TIME, grams);
             // Curves 390 high go at 0, 390 and 780; the fourth date crosses with index 3.
             CMultiPrintCurveCtrl curve = new CMultiPrintCurveCtrl();
             curve.setCtrlPos(new List<CURVEVIEW_E> { CURVEVIEW_E.CURVE_THERAPY, CURVEVIEW_E.CURVE_FLOW });
