@@ -162,9 +162,9 @@ namespace DeviceCard
                     insp.Values[k] = set.MaxPres;
                     exp.Values[k] = set.MinPres;
                 }
-                baseLeak = Math.Max(0, Math.Min(60, baseLeak + (float)rnd.NextDouble() - 0.5f));
+                baseLeak = Math.Max(0, Math.Min(25, baseLeak + (float)rnd.NextDouble() - 0.5f));
                 mouthLeak = mouthLeak > 0 ? mouthLeak - 1 : rnd.Next(3000) == 0 ? 150 : 0;
-                leak.Values[k] = baseLeak + (mouthLeak > 0 ? 30 : 0);
+                leak.Values[k] = baseLeak + (mouthLeak > 0 ? 12 : 0);
                 ffl.Values[k] = s == 2 ? 0.5f + 0.3f * (float)rnd.NextDouble() : 0.1f * (float)rnd.NextDouble();
                 snore.Values[k] = s == 2 || rnd.Next(50) == 0 ? 0.2f + rnd.Next(9) / 10f : 0;
             }
