@@ -143,6 +143,7 @@ namespace Dravevex
                     {
                         m_curveCtrl = new CurveCtrl();
                     }
+                    m_curveCtrl.setData(m_dateList, m_logic);
                     ctrl = m_curveCtrl;
                     break;
                 case DATAMODE_E.MODE_GRAPH:
@@ -169,7 +170,8 @@ namespace Dravevex
         }
 
         /// <summary>
-        /// The curve and chart screens take the panel's size and lay their rows out again.
+        /// The curve and chart screens take the panel's size and lay their rows out again. The chart
+        /// screen's setData sets its scrollbar's range from the new width, so it runs here too.
         /// </summary>
         private void FitPanel()
         {
@@ -178,7 +180,6 @@ namespace Dravevex
                 m_curveCtrl.Size = panelMain.ClientSize;
                 m_curveCtrl.setSize();
                 m_curveCtrl.setCtrlPos(m_curveList);
-                m_curveCtrl.setData(m_dateList, m_logic);
             }
             else if (m_mode == DATAMODE_E.MODE_GRAPH)
             {
