@@ -1,7 +1,7 @@
 /*
  * The base of the time-curve controls, the curve screen's GraphicAreaCtl and the report's
- * CTimeCurveCtrl. It holds what a curve shows: the value range and its pixel scale, one sample
- * list or the inspiratory and expiratory lists, the event dictionary, the ruler's name
+ * CTimeCurveCtrl. It holds what a curve shows: the pixel scale of CPaintBaseCtrl's value range,
+ * one sample list or the inspiratory and expiratory lists, the event dictionary, the ruler's name
  * dictionary, the view mode, the therapy mode and its pressure limits. DrawLine draws one
  * polyline per gap-free run, and DrawApMode the pressure-limit lines of the day's mode.
  */
@@ -14,11 +14,8 @@ using EdfFile;
 
 namespace Dravevex
 {
-    public class CCurveCtrl : CBaseCtrl
+    public class CCurveCtrl : CPaintBaseCtrl
     {
-        protected float m_minV = 0;
-        protected float m_maxV = 20;
-        protected float m_scapeV = 2;
         /// <summary>
         /// Pixels per value unit, set by the subclass's paint: y = (m_maxV - value) * m_interV + 5.
         /// </summary>
@@ -46,7 +43,6 @@ namespace Dravevex
         /// </summary>
         public bool IsApLine;
 
-        public void setScale(float minV, float maxV, float scapeV) { m_minV = minV; m_maxV = maxV; m_scapeV = scapeV; }
         public void setPressV(float minV, float maxV) { m_minPres = minV; m_maxPres = maxV; }
         public void setEveData(Dictionary<string, CEdfData> eveDic) { m_eveDic = eveDic; }
         public void setData(List<CEdfValueT> values, List<CEdfValueT> insp, List<CEdfValueT> exp) { m_edfList = values; m_edfInspList = insp; m_edfExpList = exp; }

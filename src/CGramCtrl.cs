@@ -1,17 +1,14 @@
 /*
- * The base of the per-day bar charts: the value range and tick step, the pixel scale and baseline
- * that each paint derives from them, the bar pen width, and the three day lists (usage, AHI, a
+ * The base of the per-day bar charts: the pixel scale and baseline that each paint derives from
+ * CPaintBaseCtrl's value range, the bar pen width, and the three day lists (usage, AHI, a
  * parameter), of which each chart gets one and paints all three.
  */
 using System.Collections.Generic;
 
 namespace Dravevex
 {
-    public class CGramCtrl : CBaseCtrl
+    public class CGramCtrl : CPaintBaseCtrl
     {
-        protected float m_minV = 0;
-        protected float m_maxV = 12;
-        protected float m_scapeV = 2;
         /// <summary>
         /// Pixels per value unit and the y of the bottom grid line, set by the chart's paint.
         /// </summary>
@@ -29,16 +26,6 @@ namespace Dravevex
         protected List<CUsageDateV> m_usageList = new List<CUsageDateV>();
         protected List<CAhiDateV> m_ahiList = new List<CAhiDateV>();
         protected List<CParamDateV> m_paramList = new List<CParamDateV>();
-
-        /// <summary>
-        /// Does not repaint; the new axis shows at the next paint.
-        /// </summary>
-        public void setScale(float minV, float maxV, float scapeV)
-        {
-            m_minV = minV;
-            m_maxV = maxV;
-            m_scapeV = scapeV;
-        }
 
         /// <summary>
         /// The three setters keep the caller's list itself and repaint.

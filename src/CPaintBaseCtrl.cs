@@ -1,5 +1,7 @@
 /*
- * The base of the pressure-time distribution chart: its vertical value range and tick step.
+ * The base of the painted charts (the pressure-time distribution, the per-day bar charts and the
+ * time curves): the vertical value range and tick step. setScale does not repaint; the new axis
+ * shows at the next paint.
  */
 namespace Dravevex
 {
