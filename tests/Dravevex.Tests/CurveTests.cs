@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using DeviceCard;
 using EdfFile;
 using EdfLogic;
 using PubLib;
 using Xunit;
+using static Dravevex.Tests.CTestAccess;
 
 namespace Dravevex.Tests
 {
@@ -25,11 +25,6 @@ namespace Dravevex.Tests
             }
             ctrl.Refresh();
             Application.DoEvents();
-        }
-
-        private static object Field(object obj, Type type, string name)
-        {
-            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
         }
 
         private static T Find<T>(Control parent, string name) where T : Control
@@ -59,29 +54,28 @@ namespace Dravevex.Tests
             Assert.Equal("12:00:00", new List<string>(curve.NameDic.Values)[0]);
             Assert.Equal(new CMyDate(2026, 3, 4), curve.CurDate);
             GraphicAreaCtl pres = Find<GraphicAreaCtl>(curve, "graphicAreaCtlTheraPres");
-            Assert.Null(Field(pres, typeof(CCurveCtrl), "m_edfList"));
-            Assert.NotEmpty((List<CEdfValueT>)Field(pres, typeof(CCurveCtrl), "m_edfInspList"));
-            Assert.NotEmpty((List<CEdfValueT>)Field(pres, typeof(CCurveCtrl), "m_edfExpList"));
+            Assert.Null(Field<object>(pres, "m_edfList"));
+            Assert.NotEmpty(Field<List<CEdfValueT>>(pres, "m_edfInspList"));
+            Assert.NotEmpty(Field<List<CEdfValueT>>(pres, "m_edfExpList"));
             GraphicAreaCtl eve = Find<GraphicAreaCtl>(curve, "graphicAreaCtlEvent");
-            Assert.NotEmpty(((Dictionary<string, CEdfData>)Field(eve, typeof(CCurveCtrl), "m_eveDic"))[CEdfParams.strApnea].EdfValue);
+            Assert.NotEmpty(Field<Dictionary<string, CEdfData>>(eve, "m_eveDic")[CEdfParams.strApnea].EdfValue);
 
             // The APAP night in the 1 h view, scrolled to 00:00 (index 144 of the 5 min names).
             Find<ComboBox>(curve, "comboBoxDate").SelectedIndex = 1;
-            Assert.NotEmpty((List<CEdfValueT>)Field(pres, typeof(CCurveCtrl), "m_edfList"));
-            Assert.Null(Field(pres, typeof(CCurveCtrl), "m_edfInspList"));
+            Assert.NotEmpty(Field<List<CEdfValueT>>(pres, "m_edfList"));
+            Assert.Null(Field<object>(pres, "m_edfInspList"));
             Find<ComboBox>(curve, "comboBoxView").SelectedIndex = (int)VIEWMODE_E.VIEW_1H;
-            typeof(CurveCtrl).GetMethod("hScrollBar_Scroll", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(curve, new object[] { null, new ScrollEventArgs(ScrollEventType.ThumbPosition, 0, 144) });
+            Call(curve, "hScrollBar_Scroll", null, new ScrollEventArgs(ScrollEventType.ThumbPosition, 0, 144));
             Paint(curve);
             Paint(curve);
             Assert.Equal("00:00:00", new List<string>(curve.NameDic.Values)[0]);
             GraphicAreaCtl flow = Find<GraphicAreaCtl>(curve, "graphicAreaCtlFlow");
-            Assert.Same(curve.NameDic, Field(flow, typeof(CCurveCtrl), "m_nameDic"));
+            Assert.Same(curve.NameDic, Field<object>(flow, "m_nameDic"));
 
             // One hit strip per kept sample: the samples from 00:00 to the end of the session at
             // 00:30, none from before midnight or after 01:00.
             int width = new List<int>(curve.NameDic.Keys)[12];
-            List<CRectTip> strips = (List<CRectTip>)Field(flow, typeof(GraphicAreaCtl), "m_valueRList");
+            List<CRectTip> strips = Field<List<CRectTip>>(flow, "m_valueRList");
             Assert.InRange(strips.Count, 300, 2000);
             foreach (CRectTip strip in strips)
             {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DeviceCard;
@@ -10,6 +9,7 @@ using EdfLogic;
 using PubLib;
 using UserMgr;
 using Xunit;
+using static Dravevex.Tests.CTestAccess;
 
 namespace Dravevex.Tests
 {
@@ -62,11 +62,6 @@ namespace Dravevex.Tests
             return parent.Controls.Find(name, true)[0].Text;
         }
 
-        private static void Click(object target, string handler)
-        {
-            target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { null, EventArgs.Empty });
-        }
-
         [Fact]
         public void ImportedCardFillsSettingAndStatisticsScreens()
         {
@@ -107,21 +102,12 @@ namespace Dravevex.Tests
                 string ahi = Text(statics, "labelAhiV"), ipap = Text(statics, "labelIpapMaxV");
 
                 // The date dialog is answered from a timer: the second day first, then the first.
-                Timer timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
+                Modal<CDateChooseForm>(() => Click(main, "menuChooseDate_Click"), form =>
                 {
-                    CDateChooseForm form = Application.OpenForms[Application.OpenForms.Count - 1] as CDateChooseForm;
-                    if (form != null)
-                    {
-                        timer.Stop();
-                        ((ComboBox)form.Controls.Find("comboBoxFrom", true)[0]).SelectedIndex = 1;
-                        ((ComboBox)form.Controls.Find("comboBoxTo", true)[0]).SelectedIndex = 0;
-                        Click(form, "buttonOk_Click");
-                    }
-                };
-                timer.Start();
-                Click(main, "menuChooseDate_Click");
-                timer.Dispose();
+                    ((ComboBox)form.Controls.Find("comboBoxFrom", true)[0]).SelectedIndex = 1;
+                    ((ComboBox)form.Controls.Find("comboBoxTo", true)[0]).SelectedIndex = 0;
+                    Click(form, "buttonOk_Click");
+                });
                 Assert.Equal("2", Text(statics, "labelTotalDaysV"));
                 Assert.NotEqual(ahi, Text(statics, "labelAhiV"));
                 Assert.NotEqual(ipap, Text(statics, "labelIpapMaxV"));

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using DeviceCard;
 using EdfLogic;
 using PubLib;
 using Xunit;
+using static Dravevex.Tests.CTestAccess;
 
 namespace Dravevex.Tests
 {
@@ -21,16 +21,6 @@ namespace Dravevex.Tests
         public void Dispose()
         {
             m_cards.ForEach(card => Directory.Delete(card, true));
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Click(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
         static List<T> All<T>()
@@ -115,8 +105,7 @@ namespace Dravevex.Tests
                 Assert.Equal(bar.Minimum, bar.Value);
                 // At the far end the strip, and the bars with it, show the last 60 days.
                 int end = bar.Maximum - bar.LargeChange + 1;
-                graph.GetType().GetMethod("hScrollBar_Scroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph,
-                    new object[] { bar, new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value, end, ScrollOrientation.HorizontalScroll) });
+                Call(graph, "hScrollBar_Scroll", bar, new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value, end, ScrollOrientation.HorizontalScroll));
                 Application.DoEvents();
                 Assert.Equal(5, MyDateCtrl.getDayPos(days[10]));
                 Assert.Equal(5 + 59 * day, MyDateCtrl.getDayPos(days[69]));

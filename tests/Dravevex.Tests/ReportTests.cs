@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DeviceCard;
@@ -19,12 +18,12 @@ using PdfSharp.Pdf.IO;
 using PubLib;
 using UserMgr;
 using Xunit;
+using static Dravevex.Tests.CTestAccess;
 
 namespace Dravevex.Tests
 {
     public class ReportTests : IDisposable
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         static readonly string m_store = Path.Combine(CPubLib.GetBaseDirectory(), "Users.xml");
         readonly string m_data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
@@ -41,16 +40,6 @@ namespace Dravevex.Tests
             {
                 Directory.Delete(m_data, true);
             }
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, Any).Invoke(o, args);
         }
 
         /// <summary>
@@ -84,19 +73,8 @@ namespace Dravevex.Tests
         /// </summary>
         static void Mode(CPreViewPrintForm form, PRINTMODE_E mode)
         {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.OfType<CDateChooseForm>().FirstOrDefault();
-                if (dialog != null)
-                {
-                    timer.Stop();
-                    dialog.DialogResult = DialogResult.OK;
-                }
-            };
-            timer.Start();
-            Field<ComboBox>(form, "comboBoxMode").SelectedIndex = (int)mode;
-            timer.Dispose();
+            Modal<CDateChooseForm>(() => Field<ComboBox>(form, "comboBoxMode").SelectedIndex = (int)mode,
+                dialog => dialog.DialogResult = DialogResult.OK);
         }
 
         /// <summary>

@@ -7,17 +7,16 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DmSpLocalizationMgr;
 using UserMgr;
 using Xunit;
+using static Dravevex.Tests.CTestAccess;
 
 namespace Dravevex.Tests
 {
     public class UserTests : IDisposable
     {
-        private const BindingFlags BF = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private static readonly string m_store = Path.Combine(PubLib.CPubLib.GetBaseDirectory(), "Users.xml");
         private readonly string m_data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
@@ -39,46 +38,9 @@ namespace Dravevex.Tests
             }
         }
 
-        private static T Get<T>(object form, string field)
-        {
-            return (T)form.GetType().GetField(field, BF).GetValue(form);
-        }
-
         private static void Set(object form, string box, string text)
         {
-            Get<Control>(form, box).Text = text;
-        }
-
-        private static void Click(object form, string handler)
-        {
-            MethodInfo method = form.GetType().GetMethod(handler, BF);
-            method.Invoke(form, new object[method.GetParameters().Length]);
-        }
-
-        /// <summary>
-        /// Runs the handler; the modal window it opens is handed to answer, which must close it.
-        /// Returns a message box's text.
-        /// </summary>
-        private static string Modal(object form, string handler, Action<Form> answer)
-        {
-            int open = Application.OpenForms.Count;
-            string text = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (Application.OpenForms.Count > open)
-                {
-                    timer.Stop();
-                    Form top = Application.OpenForms[Application.OpenForms.Count - 1];
-                    FieldInfo msg = top.GetType().GetField("msgbox_text", BF);
-                    text = msg == null ? null : (string)msg.GetValue(top);
-                    answer(top);
-                }
-            };
-            timer.Start();
-            Click(form, handler);
-            timer.Dispose();
-            return text;
+            Field<Control>(form, box).Text = text;
         }
 
         private static void SavePatient(Form form, string photo)
@@ -86,7 +48,7 @@ namespace Dravevex.Tests
             Set(form, "textBoxFamilyName", "Zhang");
             Set(form, "textBoxGivenName", "San");
             Set(form, "textBoxHeight", "170");
-            form.GetType().GetField("m_strPhoto", BF).SetValue(form, photo);
+            form.GetType().GetField("m_strPhoto", Any).SetValue(form, photo);
             Click(form, "buttonSave_Click");
         }
 
@@ -120,14 +82,14 @@ namespace Dravevex.Tests
                 main.Show();
                 Modal(main, "CreateOneUser", f => SavePatient(f, photo));
                 id = main.PatientId;
-                Assert.EndsWith(": Zhang San", Get<Label>(main, "labelUser").Text);
+                Assert.EndsWith(": Zhang San", Field<Label>(main, "labelUser").Text);
             }
             Assert.Equal("face.png", new CUsrMgr().GetUserById(id).Photo);
             Assert.True(File.Exists(Path.Combine(m_data, "Default", id.ToString(), "face.png")));
             using (UserListForm form = new UserListForm())
             {
                 form.Show();
-                ListView rows = Get<ListView>(form, "listViewUsrList");
+                ListView rows = Field<ListView>(form, "listViewUsrList");
                 Assert.Equal(new[] { "Zhang" }, Column(rows, 0));
                 rows.Items[0].Selected = true;
                 Click(form, "buttonOpen_Click");
@@ -143,7 +105,7 @@ namespace Dravevex.Tests
             using (UserInfoForm form = new UserInfoForm(id))
             {
                 form.Show();
-                Assert.Equal("170", Get<TextBox>(form, "textBoxHeight").Text);
+                Assert.Equal("170", Field<TextBox>(form, "textBoxHeight").Text);
                 Set(form, "textBoxFamilyName", "Zhao");
                 Set(form, "textBoxCity", "Wuhan");
                 Click(form, "buttonSave_Click");
@@ -179,7 +141,7 @@ namespace Dravevex.Tests
             using (UserMgrForm form = new UserMgrForm())
             {
                 form.Show();
-                Get<ListView>(form, "listViewUsrGroup").Items[0].Selected = true;
+                Field<ListView>(form, "listViewUsrGroup").Items[0].Selected = true;
                 Assert.Equal(DmLanguage.LoadString("cannotdelgroup"), Modal(form, "buttonDelGroup_Click", ok));
             }
             Assert.NotEqual(0, new CUsrMgr().DelGroup("Default"));
@@ -197,13 +159,13 @@ namespace Dravevex.Tests
                 using (UserMgrForm form = new UserMgrForm())
                 {
                     form.Show();
-                    ListView groups = Get<ListView>(form, "listViewUsrGroup");
+                    ListView groups = Field<ListView>(form, "listViewUsrGroup");
                     Modal(form, "buttonAddGroup_Click", f => { Set(f, "textBoxGroupName", " Ward "); Click(f, "buttonOk_Click"); });
                     groups.Items[1].Selected = true;
                     Modal(form, "buttonRenameGroup_Click", f => { Set(f, "textBoxGroupName", "Ward 3"); Click(f, "buttonOk_Click"); });
                     groups.Items[0].Selected = true;
                     Click(form, "listViewUsrGroup_MouseClick");
-                    Get<ListView>(form, "listViewUsrInfo").Items[0].Selected = true;
+                    Field<ListView>(form, "listViewUsrInfo").Items[0].Selected = true;
                     Modal(form, "buttonMoveToGroup_Click", f => Click(f, "buttonOk_Click"));
                     Assert.Equal(new[] { "Default", "Ward 3" }, Column(groups, 0));
                     Assert.Equal(new[] { "0", "1" }, Column(groups, 1));
@@ -232,9 +194,9 @@ namespace Dravevex.Tests
             {
                 form._setDelegate += () => raised++;
                 form.Show();
-                Get<ListView>(form, "listViewUsrGroup").Items[0].Selected = true;
+                Field<ListView>(form, "listViewUsrGroup").Items[0].Selected = true;
                 Click(form, "listViewUsrGroup_MouseClick");
-                Get<ListView>(form, "listViewUsrInfo").Items[0].Selected = true;
+                Field<ListView>(form, "listViewUsrInfo").Items[0].Selected = true;
                 Modal(form, "buttonDelUsr_Click", f => f.DialogResult = DialogResult.Yes);
             }
             Assert.Equal(1, raised);
