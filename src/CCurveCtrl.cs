@@ -27,7 +27,7 @@ namespace Dravevex
         protected float m_maxPres;
         protected VIEWMODE_E m_viewMode = VIEWMODE_E.VIEW_24H;
         protected APMODE_E m_mode;
-        protected List<CEdfValueT> m_edfList;
+        protected List<CEdfValueT> m_edfList = new List<CEdfValueT>();
         protected List<CEdfValueT> m_edfInspList;
         protected List<CEdfValueT> m_edfExpList;
         /// <summary>

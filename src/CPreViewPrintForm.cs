@@ -279,7 +279,7 @@ namespace Dravevex
 
                 // A fixed 914 x 550 source area, which is the statistics section plus one band
                 // (355 + 195), drawn 840 wide.
-                graph.DrawImage(panelBmp, new Rectangle(m_leftDis, y, 840, 550),
+                DrawBand(graph, panelBmp, new Rectangle(m_leftDis, y, 840, 550),
                                       0, 0, 914, 550, GraphicsUnit.Pixel, m_ImgAtt);
             }
             else if (m_curPage <= m_firstCount)
@@ -318,7 +318,7 @@ namespace Dravevex
                     // m_printGrahpH on the page. m_printGrahpH starts at 190 and is reassigned
                     // only by PrintGraph.
                     imgH = m_leftBmp * m_grahpH - 2;
-                    graph.DrawImage(panelBmp, new Rectangle(m_leftDis, m_printUp, (int)(m_ratio * panelBmp.Width) * 92 / 100,
+                    DrawBand(graph, panelBmp, new Rectangle(m_leftDis, m_printUp, (int)(m_ratio * panelBmp.Width) * 92 / 100,
                                                         m_leftBmp * m_printGrahpH), x, y, imgW, imgH,
                                                         GraphicsUnit.Pixel, m_ImgAtt);
                     // Carries the remainder forward. A leftover of 15 becomes 10.
@@ -349,7 +349,7 @@ namespace Dravevex
                     {
                         m_leftBmp = curveCount - m_graphCount;
                         curveCount = 5;
-                        graph.DrawImage(panelBmp, new Rectangle(m_leftDis, m_printUp,
+                        DrawBand(graph, panelBmp, new Rectangle(m_leftDis, m_printUp,
                                                     width * 92 / 100, curveCount * m_printGrahpH),
                                                     0, m_CurveH, width, curveCount * m_grahpH - 2, GraphicsUnit.Pixel, m_ImgAtt);
                     }
@@ -391,7 +391,7 @@ namespace Dravevex
                     // Unlike the gram-section branch above, the full five-band height is used
                     // here, with no 2-pixel trim.
                     imgH = m_leftBmp * m_grahpH;
-                    graph.DrawImage(panelBmp, new Rectangle(m_leftDis, m_printUp, (int)(m_ratio * panelBmp.Width) * 92 / 100,
+                    DrawBand(graph, panelBmp, new Rectangle(m_leftDis, m_printUp, (int)(m_ratio * panelBmp.Width) * 92 / 100,
                                                         m_leftBmp * m_printGrahpH), x, y, imgW, imgH, GraphicsUnit.Pixel, m_ImgAtt);
 
                     m_leftBmp = leftBmp - m_graphCount;
@@ -411,7 +411,7 @@ namespace Dravevex
             int width = panelBmp.Width;
             int height = panelBmp.Height;
             int diff = height - m_CurveH;
-            graph.DrawImage(panelBmp, new Rectangle(m_leftDis, m_printUp, (int)(m_ratio * panelBmp.Width) * 92 / 100,
+            DrawBand(graph, panelBmp, new Rectangle(m_leftDis, m_printUp, (int)(m_ratio * panelBmp.Width) * 92 / 100,
                                                     m_leftBmp * m_printGrahpH), 0, height - m_leftBmp * m_grahpH - 15,
                                                     panelBmp.Width, (m_leftBmp) * m_grahpH, GraphicsUnit.Pixel, m_ImgAtt);
         }
@@ -451,7 +451,7 @@ namespace Dravevex
                     {
                         m_leftBmp = 0;
                     }
-                    graph.DrawImage(panelBmp, new Rectangle(m_leftDis, y,
+                    DrawBand(graph, panelBmp, new Rectangle(m_leftDis, y,
                                                width * 92 / 100, curveCount * m_printGrahpH), 0,
                                                m_CurveH, width, curveCount * m_grahpH - 2, GraphicsUnit.Pixel, m_ImgAtt);
                 }
@@ -519,7 +519,7 @@ namespace Dravevex
                 {
                     // Graph bands are drawn at 92% of the panel width. Only whole bands are taken,
                     // so a partial band at the bottom is carried to the next page.
-                    graph.DrawImage(panelBmp, new Rectangle(m_leftDis, y,
+                    DrawBand(graph, panelBmp, new Rectangle(m_leftDis, y,
                                           width * 92 / 100, curveCount * m_printGrahpH),
                                           0, 0, width, curveCount
                                           * m_grahpH, GraphicsUnit.Pixel, m_ImgAtt);
@@ -546,7 +546,7 @@ namespace Dravevex
                     {
                         m_leftBmp = curveCount - 5;
                         curveCount = 5;
-                        graph.DrawImage(panelBmp, new Rectangle(m_leftDis, m_printUp,
+                        DrawBand(graph, panelBmp, new Rectangle(m_leftDis, m_printUp,
                                                     width * 92 / 100, curveCount * m_printGrahpH),
                                                     0, 0, width, curveCount * m_grahpH, GraphicsUnit.Pixel, m_ImgAtt);
                     }
@@ -598,7 +598,7 @@ namespace Dravevex
                         imgW = panelBmp.Width;
                         imgH = m_leftBmp * m_grahpH;
                     }
-                    graph.DrawImage(panelBmp, new Rectangle(m_leftDis, m_printUp, (int)(m_ratio * panelBmp.Width) * 92 / 100,
+                    DrawBand(graph, panelBmp, new Rectangle(m_leftDis, m_printUp, (int)(m_ratio * panelBmp.Width) * 92 / 100,
                                                         m_leftBmp * m_printGrahpH), x, y1, imgW, imgH, GraphicsUnit.Pixel, m_ImgAtt);
 
                     // The remainder drops by the five bands just drawn.
@@ -620,7 +620,7 @@ namespace Dravevex
 
             if (m_printMode == PRINTMODE_E.MODE_All)
             {
-                graph.DrawImage(panelBmp, new Rectangle(m_leftDis, m_printUp, (int)(m_ratio * panelBmp.Width) * 92 / 100,
+                DrawBand(graph, panelBmp, new Rectangle(m_leftDis, m_printUp, (int)(m_ratio * panelBmp.Width) * 92 / 100,
                                              m_leftBmp * m_printGrahpH),
                                              0, (1 + (m_curPage - 1) * 5) * m_grahpH + 355,
                                              panelBmp.Width, (m_leftBmp) * m_grahpH, GraphicsUnit.Pixel, m_ImgAtt);
@@ -629,7 +629,7 @@ namespace Dravevex
             {
                 // For a 1170-pixel control with 3 bands left, the source y is 1170 - 585 - 16 =
                 // 569.
-                graph.DrawImage(panelBmp, new Rectangle(m_leftDis, m_printUp, width * 92 / 100,
+                DrawBand(graph, panelBmp, new Rectangle(m_leftDis, m_printUp, width * 92 / 100,
                                             m_leftBmp * m_printGrahpH),
                                             0, height - m_leftBmp * m_grahpH - 16, width, (m_leftBmp) * m_grahpH,
                                             GraphicsUnit.Pixel, m_ImgAtt);
@@ -668,11 +668,26 @@ namespace Dravevex
                     {
                         m_leftBmp = 0;
                     }
-                    graph.DrawImage(panelBmp, new Rectangle(m_leftDis, y,
+                    DrawBand(graph, panelBmp, new Rectangle(m_leftDis, y,
                                                width * 92 / 100, curveCount * m_printGrahpH), 0,
                                                0, width, curveCount * m_grahpH, GraphicsUnit.Pixel, m_ImgAtt);
                 }
             }
+        }
+
+        /// <summary>
+        /// Draws a source rectangle of a panel bitmap scaled into dest. The rectangle is copied out
+        /// first: libgdiplus draws a flip-tiled image on past dest with what lies below the source
+        /// rectangle, and a clamped one unscaled.
+        /// </summary>
+        private void DrawBand(Graphics graph, Bitmap panelBmp, Rectangle dest, int x, int y, int width, int height, GraphicsUnit unit, ImageAttributes imgAtt)
+        {
+            Bitmap band = new Bitmap(width, height);
+            Graphics bandGraph = Graphics.FromImage(band);
+            bandGraph.DrawImage(panelBmp, new Rectangle(-x, -y, panelBmp.Width, panelBmp.Height));
+            bandGraph.Dispose();
+            graph.DrawImage(band, dest, 0, 0, width, height, unit, imgAtt);
+            band.Dispose();
         }
 
         /// <summary>
@@ -1599,9 +1614,9 @@ namespace Dravevex
             m_printStaticCtrl.Dock = DockStyle.None;
             panelData.Controls.Add(m_printStaticCtrl);
             m_printStaticCtrl.SendValue += GetValue;
-            // Clamping the image edges keeps each scaled band inside its destination rectangle;
-            // libgdiplus draws a flip-tiled image on past it, down to the page bottom.
-            m_ImgAtt.SetWrapMode(System.Drawing.Drawing2D.WrapMode.Clamp);
+            // Flip-tiling the image edges keeps the scaled DrawImage calls from blending in
+            // transparent pixels along the band borders.
+            m_ImgAtt.SetWrapMode(System.Drawing.Drawing2D.WrapMode.TileFlipXY);
 
             // Measured once here and reused each time statistics mode resizes panelData.
             m_staticHeight = m_printStaticCtrl.GetHeight();

@@ -104,7 +104,7 @@ namespace Dravevex.Tests
         {
             int id;
             CEdfLogic logic = Patient(20, out id);
-            List<CURVEVIEW_E> curves = new List<CURVEVIEW_E> { CURVEVIEW_E.CURVE_THERAPY, CURVEVIEW_E.CURVE_FLOW, CURVEVIEW_E.CURVE_LEAK };
+            List<CURVEVIEW_E> curves = new List<CURVEVIEW_E> { CURVEVIEW_E.CURVE_THERAPY, CURVEVIEW_E.CURVE_EVENT, CURVEVIEW_E.CURVE_LEAK };
             List<GRAMVIEW_E> grams = Enum.GetValues(typeof(GRAMVIEW_E)).Cast<GRAMVIEW_E>().ToList();
             using (CPreViewPrintForm form = Report(logic, id, logic.TotalUsedDate().GetRange(0, 3), curves, grams))
             {
@@ -127,6 +127,30 @@ namespace Dravevex.Tests
                 // 3 dates with 3 curves give 9 bands: 3 pages in 2 controls, paged through.
                 Mode(form, PRINTMODE_E.MODE_CURVE);
                 Assert.Equal(2, Field<List<CMultiPrintCurveCtrl>>(form, "m_printCurveCtrlList").Count);
+                // Every night's event row has apnea bars, not only the curve screen's day.
+                Func<Color, bool> apnea = c => Math.Abs(c.R - LeftScaleCtl.getApneaColor().R) + Math.Abs(c.G - LeftScaleCtl.getApneaColor().G) + Math.Abs(c.B - LeftScaleCtl.getApneaColor().B) < 30;
+                foreach (CMultiPrintCurveCtrl multi in Field<List<CMultiPrintCurveCtrl>>(form, "m_printCurveCtrlList"))
+                {
+                    foreach (CPrintCurveCtrl night in Field<List<CPrintCurveCtrl>>(multi, "m_curveCtrlList"))
+                    {
+                        Panel events = Field<Panel>(Field<CTimeCurveCtrl>(night, "cTimeCurveCtrlEvent"), "panelTime");
+                        using (Bitmap bmp = new Bitmap(events.Width, events.Height))
+                        {
+                            events.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+                            Assert.Contains(Enumerable.Range(0, bmp.Width), x => apnea(bmp.GetPixel(x, bmp.Height - 43)));
+                        }
+                    }
+                }
+                // Page 0 holds the first three bands at 92 % of the panel's width, and nothing below
+                // them down to the footer's rule at 1070.
+                using (Bitmap panel = PanleBmp.GetBitmap(Field<Panel>(form, "panelData")))
+                using (Bitmap page = (Bitmap)Call(form, "Draw", Graphics.FromImage(new Bitmap(1, 1))))
+                {
+                    int top = 75 + Field<Panel>(form, "panelProfile").Height;
+                    Func<Bitmap, int, int, int> lastBar = (bmp, y0, y1) => Enumerable.Range(0, bmp.Width).Last(x => Enumerable.Range(y0, y1 - y0).Any(y => apnea(bmp.GetPixel(x, y))));
+                    Assert.InRange(lastBar(page, top, top + 585), 20 + lastBar(panel, 0, 585) * 92 / 100 - 2, 20 + lastBar(panel, 0, 585) * 92 / 100 + 2);
+                    Assert.DoesNotContain(Enumerable.Range(top + 585, 1065 - top - 585), y => Enumerable.Range(0, page.Width).Any(x => page.GetPixel(x, y).A > 0 && page.GetPixel(x, y).ToArgb() != Color.White.ToArgb()));
+                }
                 Assert.True(Field<Button>(form, "buttonNext").Visible);
                 Call(form, "buttonNext_Click", null, EventArgs.Empty);
                 Assert.Equal("2", Field<TextBox>(form, "textBoxIndex").Text);
