@@ -117,6 +117,8 @@ namespace Dravevex
         {
             int w = this.Size.Width;
             int h = this.Size.Height;
+            // As in GraphCtrl.setSize: the origin and the rows are taken from the unscrolled panel.
+            panelCurve.AutoScrollPosition = new Point(0, 0);
 
             dateAndTimeCtl.Width = w - dateAndTimeCtl.Location.X - 10;
             panelCurve.Width = w - panelCurve.Location.X - 10;

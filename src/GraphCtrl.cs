@@ -182,6 +182,10 @@ namespace Dravevex
         {
             int w = this.Size.Width;
             int h = this.Size.Height;
+            // Back at the top the rows stand at their slots, so the origin read below is the first
+            // slot and setCtrlPos starts from an unscrolled panel (Mono hides the scrollbar of a
+            // panel whose rows fit without moving them back).
+            panelGraph.AutoScrollPosition = new Point(0, 0);
 
             myDateCtrl.Width = w - myDateCtrl.Location.X - 10;
             panelGraph.Width = w - panelGraph.Location.X - 10;

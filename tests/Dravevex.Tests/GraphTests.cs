@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DeviceCard;
 using EdfLogic;
@@ -143,6 +144,27 @@ namespace Dravevex.Tests
                 Assert.False(Field<Control>(graph, "cHistogramCtrlLeak").Visible);
                 Assert.Equal(top + pitch, Field<Control>(graph, "cHistogramCtrlAhi").Top);
                 Assert.Equal(top + 2 * pitch, Field<Control>(graph, "cHistogramCtrlTheraPres").Top);
+            }
+
+            // Applied through the main window while a screen is scrolled to its bottom: the shown
+            // rows start again at the top of the panel's content.
+            using (CDravevex main = new CDravevex())
+            {
+                main.Show();
+                foreach (string[] screen in new[] { new[] { "panelGraph", "checkBoxGramInsp" }, new[] { "panelCurve", "checkBoxCurveFlow" } })
+                {
+                    main.m_mode = screen[0] == "panelGraph" ? DATAMODE_E.MODE_GRAPH : DATAMODE_E.MODE_CURVE;
+                    main.ShowPanel();
+                    Panel panel = Field<Panel>(main.CurPanel, screen[0]);
+                    panel.AutoScrollPosition = new Point(0, panel.VerticalScroll.Maximum);
+                    Modal<CGraphViewForm>(() => Click(main, "menuShowSet_Click"), form =>
+                    {
+                        Field<CheckBox>(form, screen[1]).Checked = false;
+                        Click(form, "buttonOk_Click");
+                    });
+                    Application.DoEvents();
+                    Assert.Equal(5, panel.Controls.Cast<Control>().Where(c => c.Visible).Min(c => c.Top - panel.AutoScrollPosition.Y));
+                }
             }
         }
 
