@@ -128,7 +128,8 @@ namespace Dravevex.Tests
                 Mode(form, PRINTMODE_E.MODE_CURVE);
                 Assert.Equal(2, Field<List<CMultiPrintCurveCtrl>>(form, "m_printCurveCtrlList").Count);
                 // Every night's event row has apnea bars, not only the curve screen's day.
-                Func<Color, bool> apnea = c => Math.Abs(c.R - LeftScaleCtl.getApneaColor().R) + Math.Abs(c.G - LeftScaleCtl.getApneaColor().G) + Math.Abs(c.B - LeftScaleCtl.getApneaColor().B) < 30;
+                Color bar = LeftScaleCtl.getApneaColor();
+                Func<Color, bool> apnea = c => Math.Abs(c.R - bar.R) + Math.Abs(c.G - bar.G) + Math.Abs(c.B - bar.B) < 30;
                 foreach (CMultiPrintCurveCtrl multi in Field<List<CMultiPrintCurveCtrl>>(form, "m_printCurveCtrlList"))
                 {
                     foreach (CPrintCurveCtrl night in Field<List<CPrintCurveCtrl>>(multi, "m_curveCtrlList"))
@@ -148,7 +149,8 @@ namespace Dravevex.Tests
                 {
                     int top = 75 + Field<Panel>(form, "panelProfile").Height;
                     Func<Bitmap, int, int, int> lastBar = (bmp, y0, y1) => Enumerable.Range(0, bmp.Width).Last(x => Enumerable.Range(y0, y1 - y0).Any(y => apnea(bmp.GetPixel(x, y))));
-                    Assert.InRange(lastBar(page, top, top + 585), 20 + lastBar(panel, 0, 585) * 92 / 100 - 2, 20 + lastBar(panel, 0, 585) * 92 / 100 + 2);
+                    int scaled = 20 + lastBar(panel, 0, 585) * 92 / 100;
+                    Assert.InRange(lastBar(page, top, top + 585), scaled - 2, scaled + 2);
                     Assert.DoesNotContain(Enumerable.Range(top + 585, 1065 - top - 585), y => Enumerable.Range(0, page.Width).Any(x => page.GetPixel(x, y).A > 0 && page.GetPixel(x, y).ToArgb() != Color.White.ToArgb()));
                 }
                 Assert.True(Field<Button>(form, "buttonNext").Visible);
