@@ -66,7 +66,7 @@ namespace Dravevex
 			}
 
 			PointF[] pointArr = new PointF[(int)hourNum + 1];
-			for (int i = 0; i < (float)hourNum + 1; i++)
+			for (int i = 0; i < pointArr.Length; i++)
 			{
 				pointArr[i].X = panelTime.Width - 1;
 				pointArr[i].Y = i * intervalHigh + 5;

@@ -115,7 +115,7 @@ namespace Dravevex
 				CPubLib.ExceptionLog(ex);
 			}
 
-			for (int i = 0; i < (float)hourNum + 1; i++)
+			for (int i = 0; i < (int)hourNum + 1; i++)
 			{
 				graph.DrawLine(pen, new PointF(0, i * intervalHigh + 5), new PointF(this.Width, i * intervalHigh + 5));
 			}

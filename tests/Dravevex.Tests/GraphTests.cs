@@ -87,6 +87,19 @@ namespace Dravevex.Tests
         }
 
         [Fact]
+        public void AxesPaintScalesOtherThanTheScreensOwn()
+        {
+            using (Form host = new Form())
+            {
+                GraphCtrl graph = ShowGraph(host);
+                // A tick every 5 hours: 12, 7, 2, 21 and 16 o'clock down the day.
+                CTimeRangeCtrl hours = Field<CTimeRangeCtrl>(graph, "cTimeRangeCtrl");
+                hours.setScale(5);
+                PanleBmp.GetBitmap(Field<Panel>(hours, "panelTime")).Dispose();
+            }
+        }
+
+        [Fact]
         public void ScrollbarTravelsOnlyWhenTheDaysOutrunTheStrip()
         {
             using (Form host = new Form())
