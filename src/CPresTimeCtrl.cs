@@ -183,16 +183,16 @@ namespace Dravevex
                 // the rest.
                 if (index < 10)
                 {
-                    // Labels read index * m_scapeH.
-                    graph.DrawString((index * m_scapeH).ToString(), font, System.Drawing.Brushes.Black, new System.Drawing.PointF(bb.X - 3, bb.Y + 5));
+                    // Labels read m_minH + index * m_scapeH.
+                    graph.DrawString((m_minH + index * m_scapeH).ToString(), font, System.Drawing.Brushes.Black, new System.Drawing.PointF(bb.X - 3, bb.Y + 5));
                 }
                 else if (index == scape)
                 {
-                    graph.DrawString((index * m_scapeH).ToString(), font, System.Drawing.Brushes.Black, new System.Drawing.PointF(bb.X - 15, bb.Y + 5));
+                    graph.DrawString((m_minH + index * m_scapeH).ToString(), font, System.Drawing.Brushes.Black, new System.Drawing.PointF(bb.X - 15, bb.Y + 5));
                 }
                 else
                 {
-                    graph.DrawString((index * m_scapeH).ToString(), font, System.Drawing.Brushes.Black, new System.Drawing.PointF(bb.X - 10, bb.Y + 5));                
+                    graph.DrawString((m_minH + index * m_scapeH).ToString(), font, System.Drawing.Brushes.Black, new System.Drawing.PointF(bb.X - 10, bb.Y + 5));                
                 }
             }
         }

@@ -86,6 +86,25 @@ namespace Dravevex.Tests
             }
         }
 
+        /// <summary>
+        /// The part of the panel's picture that rect covers, as ARGB values.
+        /// </summary>
+        static int[] Pixels(Panel panel, Rectangle rect)
+        {
+            using (Bitmap bmp = PanleBmp.GetBitmap(panel))
+            {
+                List<int> argb = new List<int>();
+                for (int y = rect.Top; y < rect.Bottom; y++)
+                {
+                    for (int x = rect.Left; x < rect.Right; x++)
+                    {
+                        argb.Add(bmp.GetPixel(x, y).ToArgb());
+                    }
+                }
+                return argb.ToArray();
+            }
+        }
+
         [Fact]
         public void AxesPaintScalesOtherThanTheScreensOwn()
         {
@@ -96,6 +115,16 @@ namespace Dravevex.Tests
                 CTimeRangeCtrl hours = Field<CTimeRangeCtrl>(graph, "cTimeRangeCtrl");
                 hours.setScale(5);
                 PanleBmp.GetBitmap(Field<Panel>(hours, "panelTime")).Dispose();
+
+                // Pressures from 5 hPa: the label under the second tick reads 6, as the seventh
+                // does on the axis from 0 (both axes 750 px wide, 25 px a tick).
+                CPresTimeCtrl from5 = Field<CPresTimeCtrl>(graph, "cPresTimeCtrlInspPer");
+                CPresTimeCtrl from0 = Field<CPresTimeCtrl>(graph, "cPresTimeCtrlExpPer");
+                from5.Width = from0.Width = 750;
+                from5.setScaleH(5, 35, 1);
+                Panel panel5 = Field<Panel>(from5, "panelPres"), panel0 = Field<Panel>(from0, "panelPres");
+                Rectangle label = new Rectangle(25 - 3, panel5.Height - 15, 12, 15);
+                Assert.Equal(Pixels(panel0, new Rectangle(label.X + 5 * 25, label.Y, label.Width, label.Height)), Pixels(panel5, label));
             }
         }
 
