@@ -68,7 +68,7 @@ namespace Dravevex
             float scapeV = 0;
             try
             {
-                scapeV = (m_maxV - m_minV) / m_scapeV;
+                scapeV = CPubLib.IsZero(m_scapeV) ? 0 : (m_maxV - m_minV) / m_scapeV;
             }
             catch (Exception e)
             {
@@ -77,8 +77,8 @@ namespace Dravevex
 
             float i;
             // Pixel gap between grid lines: the usable height (panel less both margins) split into
-            // scapeV intervals.
-            i = (this.panelGram.Height - 10) / scapeV;
+            // scapeV intervals; 0 for none, as for a zero step.
+            i = CPubLib.IsZero(scapeV) ? 0 : (this.panelGram.Height - 10) / scapeV;
             for (int index = 0; index < (scapeV + 1); index++)
             {
                 graph.DrawLine(pen1, new System.Drawing.PointF(0F, (index * i) + 5),

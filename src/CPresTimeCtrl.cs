@@ -123,7 +123,7 @@ namespace Dravevex
             float scape = 0;
             try
             {
-                scape = (m_maxV - m_minV) / m_scapeV;
+                scape = CPubLib.IsZero(m_scapeV) ? 0 : (m_maxV - m_minV) / m_scapeV;
             }
             catch (Exception e)
             {
@@ -134,8 +134,9 @@ namespace Dravevex
             try
             {
                 // Grid spacing is the height less a 5 px top margin and a 20 px bottom band, split
-                // into scape intervals, so the last grid line falls on the axis at height - 20.
-                vStep = (this.panelPres.Height - 25) / scape;
+                // into scape intervals, so the last grid line falls on the axis at height - 20. A
+                // zero step gives no interval and a spacing of 0.
+                vStep = CPubLib.IsZero(scape) ? 0 : (this.panelPres.Height - 25) / scape;
             }
             catch (Exception e)
             {
@@ -153,7 +154,7 @@ namespace Dravevex
             try
             {
                 // scape is reused here, now as the number of horizontal intervals.
-                scape = (m_maxH - m_minH) / m_scapeH;
+                scape = CPubLib.IsZero(m_scapeH) ? 0 : (m_maxH - m_minH) / m_scapeH;
             }
             catch (Exception e)
             {
@@ -163,7 +164,7 @@ namespace Dravevex
             {
                 // Example: the default 0 to 30 in steps of 1 on a 760 px panel gives 30 intervals
                 // of about 25.3 px.
-                step = this.panelPres.Width / scape;
+                step = CPubLib.IsZero(scape) ? 0 : this.panelPres.Width / scape;
             }
             catch (Exception e)
             {

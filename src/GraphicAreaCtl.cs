@@ -95,8 +95,8 @@ namespace Dravevex
             {
                 // Grid steps lie inside a 5 px margin at top and bottom. With height 170, range
                 // 0..20 and step 2, there are 10 steps 16 px apart and m_interV is 8 px per unit.
-                // The lines sit at 5, 21, ..., 165, and m_baseY is 165.
-                scalecount = (m_maxV - m_minV) / m_scapeV;
+                // The lines sit at 5, 21, ..., 165, and m_baseY is 165. A zero step gives no steps.
+                scalecount = CPubLib.IsZero(m_scapeV) ? 0 : (m_maxV - m_minV) / m_scapeV;
             }
             catch (Exception ex)
             {
@@ -105,7 +105,7 @@ namespace Dravevex
             float Y = 0;
             try
             {
-                Y = (panelCurve.Height - 10) / scalecount;
+                Y = CPubLib.IsZero(scalecount) ? 0 : (panelCurve.Height - 10) / scalecount;
             }
             catch (Exception ex)
             {

@@ -162,8 +162,8 @@ namespace Dravevex
 			try
 			{
 				// Number of intervals between the top and bottom ticks. For example, 0..20 with
-				// step 5 gives 4.
-				leftV = (m_maxV-m_minV)/m_scapeV ;
+				// step 5 gives 4. A zero step gives 0: a float divided by it is infinite, no error.
+				leftV = PubLib.CPubLib.IsZero(m_scapeV)?0:(m_maxV-m_minV)/m_scapeV ;
 			}
 			catch(Exception exp)
 			{
@@ -173,8 +173,8 @@ namespace Dravevex
 			{
 				// Pixels per interval. A 5-pixel margin is kept at the top and at the bottom. With
 				// Height 170 and 4 intervals this is (170-10)/4 = 40, so ticks fall at y 5, 45,
-				// 85, 125 and 165 with labels 20, 15, 10, 5 and 0.
-				everyPix = (panelScale.Height-10)/leftV ;
+				// 85, 125 and 165 with labels 20, 15, 10, 5 and 0. With no interval it is 0: one tick.
+				everyPix = PubLib.CPubLib.IsZero(leftV)?0:(panelScale.Height-10)/leftV ;
 			}
 			catch(Exception exp)
 			{

@@ -126,6 +126,34 @@ namespace Dravevex.Tests
                 Rectangle label = new Rectangle(25 - 3, panel5.Height - 15, 12, 15);
                 Assert.Equal(Pixels(panel0, new Rectangle(label.X + 5 * 25, label.Y, label.Width, label.Height)), Pixels(panel5, label));
             }
+
+            // A zero step: a scale and the charts that take the same one still paint, and finish.
+            Exception error = null;
+            System.Threading.Thread paint = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    LeftScaleCtl scale = new LeftScaleCtl();
+                    scale.setScale(0, 40, 0);
+                    scale.setData("AHI", "(events/hour)");
+                    PanleBmp.GetBitmap(Field<Panel>(scale, "panelScale")).Dispose();
+                    CPresTimeCtrl share = new CPresTimeCtrl();
+                    share.setScaleH(0, 30, 0);
+                    foreach (CPaintBaseCtrl chart in new CPaintBaseCtrl[] { new CHistogramCtrl(), new GraphicAreaCtl(), share })
+                    {
+                        chart.setScale(0, 40, 0);
+                        PanleBmp.GetBitmap((Panel)chart.Controls[0]).Dispose();
+                    }
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            });
+            paint.IsBackground = true;
+            paint.Start();
+            Assert.True(paint.Join(10000), "painting a zero step never ends");
+            Assert.Null(error);
         }
 
         [Fact]
