@@ -228,7 +228,8 @@ namespace Dravevex
             float percent = 0;
             foreach (KeyValuePair<int,CPresPercent> kv in m_presDic)
             {
-                // Example: PresNum 30 of PresTotal 120 gives 25%.
+                // Example: PresNum 30 of PresTotal 120 gives 25%; no PresTotal gives 0%.
+                percent = 0;
                 if (kv.Value.PresTotal > 0)
                     percent = kv.Value.PresNum * 100.0f / kv.Value.PresTotal;
                 System.Drawing.PointF aa;
