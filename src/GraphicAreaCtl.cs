@@ -447,6 +447,7 @@ namespace Dravevex
                     {
                         m_showTip = true;
                         toolTipPoint.SetToolTip(panelCurve, string.Format("{0}:{1}", mp, m_minPres.ToString("f2")));
+                        m_toolTip = String.Empty;
 
                     }
                     return;
@@ -466,6 +467,7 @@ namespace Dravevex
                     {
                         m_showTip = true;
                         toolTipPoint.SetToolTip(panelCurve, string.Format("{0}:{1}", strMax, m_minPres.ToString("f2")));
+                        m_toolTip = String.Empty;
 
                     }
                     return;
@@ -478,6 +480,7 @@ namespace Dravevex
                     {
                         m_showTip = true;
                         toolTipPoint.SetToolTip(panelCurve, string.Format("{0}:{1}", strIpap, m_maxPres.ToString("f2")));
+                        m_toolTip = String.Empty;
 
                     }
                     return;
