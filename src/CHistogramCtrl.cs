@@ -84,6 +84,7 @@ namespace Dravevex
                 graph.DrawLine(pen1, new System.Drawing.PointF(0F, (index * i) + 5),
                     new System.Drawing.PointF((float)this.Width, (index * i) + 5));
             }
+            pen1.Dispose();
             try
             {
                 // Pixels per value unit, which every painter uses to turn a value into y = (m_maxV
@@ -141,6 +142,7 @@ namespace Dravevex
                 m_rectList.Add(tip1);
                 // A line drawn with the bar-wide pen forms the bar.
                 graph.DrawLine(pen1, aa, new System.Drawing.PointF(aa.X, this.m_baseY));
+                pen1.Dispose();
             }
         }
         private void PaintAhi(System.Drawing.Graphics graph)
@@ -179,6 +181,8 @@ namespace Dravevex
                 // then the Ai colour runs from there to the baseline.
                 graph.DrawLine(pen1, aa, bb);
                 graph.DrawLine(pen, bb, new System.Drawing.PointF(bb.X, this.m_baseY));
+                pen.Dispose();
+                pen1.Dispose();
             }
         }
         private void PaintPres(System.Drawing.Graphics graph)
@@ -223,6 +227,9 @@ namespace Dravevex
                 graph.DrawLine(pen2, aa, bb);
                 graph.DrawLine(pen1, bb, cc);
                 graph.DrawLine(pen, cc, new System.Drawing.PointF(cc.X, this.m_baseY));
+                pen.Dispose();
+                pen1.Dispose();
+                pen2.Dispose();
             }
         }
         /// <summary>

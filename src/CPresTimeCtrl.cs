@@ -147,6 +147,7 @@ namespace Dravevex
                 graph.DrawLine(pen1, new System.Drawing.PointF(0F, (index * vStep) + 5),
                     new System.Drawing.PointF((float)this.Width, (index * vStep) + 5));
             }
+            pen1.Dispose();
             m_baseY = this.panelPres.Height - 20;
 
             float step = 0;
@@ -196,6 +197,7 @@ namespace Dravevex
                     graph.DrawString((m_minH + index * m_scapeH).ToString(), font, System.Drawing.Brushes.Black, new System.Drawing.PointF(bb.X - 10, bb.Y + 5));                
                 }
             }
+            pen2.Dispose();
         }
 
         private void DrawPoint(System.Drawing.Graphics graph)
@@ -251,6 +253,7 @@ namespace Dravevex
                 m_valueRList.Add(tip);
 
             }
+            pen.Dispose();
         }
         /// <summary>
         /// Stores the caller's dictionary itself, not a copy, then repaints.

@@ -89,6 +89,7 @@ namespace Dravevex
 				// Joins the tick ends at the right edge into the vertical axis line.
 				graph.DrawLines(pen, pointArr);
 			}
+			pen.Dispose();
 		}
 
 		public void setScale(int scape)

@@ -119,6 +119,7 @@ namespace Dravevex
 			{
 				graph.DrawLine(pen, new PointF(0, i * intervalHigh + 5), new PointF(this.Width, i * intervalHigh + 5));
 			}
+			pen.Dispose();
 		}
 
 		private void PaintPoint(Graphics graph) {
@@ -185,6 +186,7 @@ namespace Dravevex
 				tipRect.MyRect = new RectangleF(xPos - 5, 0, 10, this.Height);
 				m_usageRList.Add(tipRect);
 			}
+			pen.Dispose();
 		}
 
 		private string GetTimeTip(CUsageSec usage) { 

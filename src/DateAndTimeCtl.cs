@@ -154,6 +154,7 @@ namespace Dravevex
                     graph.DrawLine(pen, scaleList[scaleCount].DownPoint, scaleList[scaleCount + 1].DownPoint);
                 }
             }
+            pen.Dispose();
             leftString = nameList[beginIndex];
             m_sendNameDic(m_namePosDic);
         }

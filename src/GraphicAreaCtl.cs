@@ -124,6 +124,7 @@ namespace Dravevex
             {
                 graph.DrawLine(pen, new PointF(0, (i * Y)+5), new PointF(Width, (i * Y)+5));
             }
+            pen.Dispose();
             m_baseY = scalecount * Y+5;
         }
 
@@ -343,7 +344,8 @@ namespace Dravevex
                         rectF.Text = value.EdfValue.ToString("f2");
                         m_valueRList.Add(rectF);
                         graph.DrawLine(p, new PointF(point.X, point.Y), new PointF(point.X, (float)m_baseY));
-                        graph.DrawString(value.EdfValue.ToString(), f, new SolidBrush(color), point.X - 5, point.Y - 15);
+                        using (SolidBrush brush = new SolidBrush(color))
+                            graph.DrawString(value.EdfValue.ToString(), f, brush, point.X - 5, point.Y - 15);
                     }
                     else
                     {
@@ -353,6 +355,7 @@ namespace Dravevex
                         graph.DrawLine(p, point, new PointF(point.X, (float)m_baseY));
                     }
                 }
+                p.Dispose();
             }
             
         }

@@ -199,6 +199,7 @@ namespace Dravevex
 			// The vertical axis runs at the last pixel column, from the top tick down to the
 			// bottom tick.
 			graph.DrawLine(scalePen,new PointF(panelScale.Width-1,5),new PointF(panelScale.Width-1,leftV*everyPix+5)) ;
+			scalePen.Dispose() ;
 		}
 
 		/// <summary>
@@ -224,17 +225,21 @@ namespace Dravevex
 					|| m_edfType==EDFTYPE_E.EDF_ST || 
 					m_edfType==EDFTYPE_E.EDF_S_AUTO)//压力线
 				{
-					graph.DrawLine(new Pen(c[j].MyColor,15), new Point(x+25,y+j*joinV+10), new Point(x+25+rHeight,y+j*joinV+10)) ;
+					using(Pen pen=new Pen(c[j].MyColor,15))
+						graph.DrawLine(pen, new Point(x+25,y+j*joinV+10), new Point(x+25+rHeight,y+j*joinV+10)) ;
 				}
 				else if(m_edfType==EDFTYPE_E.EDF_EVE)
 				{
-					graph.DrawLine(new Pen(c[j].MyColor,5), new Point(x+5,y+j*joinV+10), new Point(x+15,y+j*joinV+10)) ;
+					using(Pen pen=new Pen(c[j].MyColor,5))
+						graph.DrawLine(pen, new Point(x+5,y+j*joinV+10), new Point(x+15,y+j*joinV+10)) ;
 				}
 				else
 				{
-					graph.FillRectangle(new SolidBrush(c[j].MyColor),new Rectangle(x,y+j*joinV,rHeight,joinV)) ;
+					using(SolidBrush brush=new SolidBrush(c[j].MyColor))
+						graph.FillRectangle(brush,new Rectangle(x,y+j*joinV,rHeight,joinV)) ;
 				}
-				graph.DrawString(c[j].Name,drawFont,new SolidBrush(c[j].MyColor),x+rHeight+25,y+j*joinV+4) ;
+				using(SolidBrush brush=new SolidBrush(c[j].MyColor))
+					graph.DrawString(c[j].Name,drawFont,brush,x+rHeight+25,y+j*joinV+4) ;
 			}
 		}
 		/// <summary>

@@ -160,6 +160,7 @@ namespace Dravevex
                 // Joins the bottom ends of all the ticks into one baseline.
                 graph.DrawLines(pn, PointList.ToArray());
             }
+            pn.Dispose();
         }
 
         public int DayInterMax()
