@@ -327,10 +327,10 @@ namespace Dravevex
             string tips = string.Empty;
             if (!string.IsNullOrEmpty(textBoxHeight.Text))
             {
-                // Empty height or weight skips its check; otherwise the value must be within the
-                // inclusive range, e.g. 25 cm is refused and 170 cm is accepted.
-                val = Convert.ToSingle(textBoxHeight.Text);
-                if (val < HeightMin || val > HeightMax)
+                // Empty height or weight skips its check; otherwise the value must be a number
+                // within the inclusive range, e.g. 25 cm and "abc" are refused and 170 cm is
+                // accepted.
+                if (!Single.TryParse(textBoxHeight.Text, out val) || val < HeightMin || val > HeightMax)
                 {
                     textBoxHeight.Focus();
                     tips = string.Format(DmLanguage.LoadString("inputdata"), HeightMin, HeightMax);
@@ -340,8 +340,7 @@ namespace Dravevex
             }
             if (!string.IsNullOrEmpty(textBoxWeight.Text))
             {
-                val = Convert.ToSingle(textBoxWeight.Text);
-                if (val < WeightMin || val > WeightMax)
+                if (!Single.TryParse(textBoxWeight.Text, out val) || val < WeightMin || val > WeightMax)
                 {
                     textBoxWeight.Focus();
                     tips = string.Format(DmLanguage.LoadString("inputdata"), WeightMin, WeightMax);
@@ -584,14 +583,15 @@ namespace Dravevex
         /// <summary>
         /// Height is typed in cm and divided by 100 to give metres, e.g. 70 kg at 175 cm gives 70 /
         /// 1.75 / 1.75 = 22.857, shown as "22.9". The result is shown only when both values are
-        /// positive, and BMI is emptied when either box is empty.
+        /// positive (text that is not a number, such as a lone ".", counts as 0), and BMI is
+        /// emptied when either box is empty.
         /// </summary>
         private void textBoxHeight_TextChanged(object sender, EventArgs e)
         {
             if (!string.IsNullOrEmpty(textBoxWeight.Text) && !string.IsNullOrEmpty(textBoxHeight.Text))
             {
-                float height = Convert.ToSingle(textBoxHeight.Text) / 100;
-                float weight = Convert.ToSingle(textBoxWeight.Text);
+                float height = float.TryParse(textBoxHeight.Text, out height) ? height / 100 : 0;
+                float weight = float.TryParse(textBoxWeight.Text, out weight) ? weight : 0;
                 if (height > 0 && weight > 0)
                 {
                     float bmi = (weight) / (height) / (height);
@@ -611,8 +611,8 @@ namespace Dravevex
         {
             if (!string.IsNullOrEmpty(textBoxWeight.Text) && !string.IsNullOrEmpty(textBoxHeight.Text))
             {
-                float height = Convert.ToSingle(textBoxHeight.Text) / 100;
-                float weight = Convert.ToSingle(textBoxWeight.Text);
+                float height = float.TryParse(textBoxHeight.Text, out height) ? height / 100 : 0;
+                float weight = float.TryParse(textBoxWeight.Text, out weight) ? weight : 0;
                 if (height > 0 && weight > 0)
                 {
                     float bmi = (weight) / (height) / (height);

@@ -149,6 +149,27 @@ namespace Dravevex.Tests
         }
 
         [Fact]
+        public void HeightOrWeightThatIsNoNumberIsRefused()
+        {
+            Action<Form> ok = f => f.DialogResult = DialogResult.OK;
+            using (UserInfoForm form = new UserInfoForm(-1))
+            {
+                form.Show();
+                Set(form, "textBoxFamilyName", "Zhang");
+                Set(form, "textBoxGivenName", "San");
+                Set(form, "textBoxWeight", "70");
+                // The point left when the digits of "1.7" are deleted.
+                Set(form, "textBoxHeight", ".");
+                Assert.Equal(string.Format(DmLanguage.LoadString("inputdata"), 30, 250), Modal(form, "buttonSave_Click", ok));
+                Set(form, "textBoxHeight", "170");
+                Set(form, "textBoxWeight", "abc");
+                Assert.Equal(string.Format(DmLanguage.LoadString("inputdata"), 5, 500), Modal(form, "buttonSave_Click", ok));
+                Assert.Equal(-1, form.PatientId);
+            }
+            Assert.Empty(new CUsrMgr().GetUserInGroup("Default"));
+        }
+
+        [Fact]
         public void GroupIsAddedRenamedFilledAndDeleted()
         {
             int id = AddPatient();
