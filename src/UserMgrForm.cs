@@ -45,7 +45,7 @@ namespace Dravevex
         private string m_pathSrc = "";
         /// <summary>
         /// Last row hit by a mouse press in either list view; both lists share it. It is selected
-        /// again when a press misses every row, and deselected when a delete is declined.
+        /// again when a press misses every row.
         /// </summary>
         private ListViewItem m_selectItem = null;
 
@@ -260,9 +260,8 @@ namespace Dravevex
             DialogResult dlgres = msgBox.ShowDialog();
             if (DialogResult.OK != dlgres)
             {
-                // Declining the confirmation deselects the row remembered from the last mouse
-                // press.
-                m_selectItem.Selected = false;
+                // Declining the confirmation deselects the group row, however it was selected.
+                listViewUsrGroup.SelectedItems[0].Selected = false;
                 return;
             }
 
@@ -362,7 +361,7 @@ namespace Dravevex
                 DmLanguage.LoadString("deluser"), MessageBoxButtons.YesNo);
             if (DialogResult.No == res)
             {
-                m_selectItem.Selected = false;
+                listViewUsrInfo.SelectedItems[0].Selected = false;
                 return;
             }
 

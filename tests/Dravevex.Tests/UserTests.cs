@@ -226,6 +226,34 @@ namespace Dravevex.Tests
         }
 
         [Fact]
+        public void DeclinedDeletesKeepAndDeselectTheirRow()
+        {
+            int id = AddPatient();
+            new CUsrMgr().AddGroup("Ward");
+            using (UserMgrForm form = new UserMgrForm())
+            {
+                form.Show();
+                ListView groups = Field<ListView>(form, "listViewUsrGroup");
+                ListView users = Field<ListView>(form, "listViewUsrInfo");
+                // Chosen with the arrow keys, no row pressed with the mouse yet.
+                groups.Items[1].Selected = true;
+                Modal(form, "buttonDelGroup_Click", f => f.DialogResult = DialogResult.Cancel);
+                Assert.False(groups.Items[1].Selected);
+                // Default clicked with the mouse, its patient chosen with the arrow keys.
+                Rectangle row = groups.Items[0].Bounds;
+                Call(form, "listViewUsrGroup_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, row.X + 5, row.Y + 5, 0));
+                groups.Items[0].Selected = true;
+                Click(form, "listViewUsrGroup_MouseClick");
+                users.Items[0].Selected = true;
+                Modal(form, "buttonDelUsr_Click", f => f.DialogResult = DialogResult.No);
+                Assert.False(users.Items[0].Selected);
+                Assert.True(groups.Items[0].Selected);
+            }
+            Assert.Equal(new[] { "Default", "Ward" }, new CUsrMgr().GetGroupList());
+            Assert.NotNull(new CUsrMgr().GetUserById(id));
+        }
+
+        [Fact]
         public void NewDataFolderReceivesTheGroupsOnClose()
         {
             int id = AddPatient();
