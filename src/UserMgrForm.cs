@@ -294,7 +294,7 @@ namespace Dravevex
             }
 
             // Same guards as for deleting a group. The dialog opens with the old name, and on OK
-            // only the row text is changed here.
+            // only the row text is changed here, and m_groupName if it named the renamed group.
             if (listViewUsrGroup.SelectedItems[0].Text == "Default")
             {
                 System.Windows.Forms.MessageBox.Show(DmLanguage.LoadString("cannotrenamegroup"));
@@ -310,6 +310,10 @@ namespace Dravevex
             }
 
             listViewUsrGroup.SelectedItems[0].Text = aform.NewGroup;
+            if (m_groupName == oldGroup)
+            {
+                m_groupName = aform.NewGroup;
+            }
         }
 
         private void buttonMoveToGroup_Click(object sender, EventArgs e)

@@ -207,6 +207,33 @@ namespace Dravevex.Tests
         }
 
         [Fact]
+        public void RenamedGroupStaysTheListedOne()
+        {
+            int first = AddPatient();
+            int second = AddPatient();
+            new CUsrMgr().AddGroup("Ward");
+            new CUsrMgr().MoveUsrGroup(first, "Ward");
+            new CUsrMgr().MoveUsrGroup(second, "Ward");
+            using (UserMgrForm form = new UserMgrForm())
+            {
+                form._setDelegate += () => { };
+                form.Show();
+                ListView groups = Field<ListView>(form, "listViewUsrGroup");
+                ListView users = Field<ListView>(form, "listViewUsrInfo");
+                groups.Items[1].Selected = true;
+                Click(form, "listViewUsrGroup_MouseClick");
+                Modal(form, "buttonRenameGroup_Click", f => { Set(f, "textBoxGroupName", "Ward 3"); Click(f, "buttonOk_Click"); });
+                users.Items[0].Selected = true;
+                string[] offered = null;
+                Modal(form, "buttonMoveToGroup_Click", f => { offered = Field<ComboBox>(f, "comboBoxGroupList").Items.Cast<string>().ToArray(); Click(f, "buttonOk_Click"); });
+                Assert.Equal(new[] { "Default" }, offered);
+                users.Items[0].Selected = true;
+                Modal(form, "buttonDelUsr_Click", f => f.DialogResult = DialogResult.Yes);
+                Assert.Equal(new[] { "1", "0" }, Column(groups, 1));
+            }
+        }
+
+        [Fact]
         public void DeletedPatientLosesRecordAndFolder()
         {
             int id = AddPatient();
