@@ -459,6 +459,7 @@ namespace Dravevex
                 m_strPhoto = openFileDialog.FileName;
                 ShowPhoto();
             }
+            openFileDialog.Dispose();
         }
         private void buttonClear_Click(object sender, EventArgs e)
         {
@@ -467,8 +468,8 @@ namespace Dravevex
         /// <summary>
         /// Image.FromFile keeps the file locked until the image is disposed, so the image is copied
         /// into a new Bitmap and the original is disposed at once, which leaves the file free to be
-        /// deleted or overwritten on save. A file that fails to load is logged and reported, and
-        /// the picture box keeps what it had.
+        /// deleted or overwritten on save. A file that fails to load is logged and reported, its
+        /// path is dropped so Save stores no photo, and the picture box keeps what it had.
         /// </summary>
         private void ShowPhoto()
         {
@@ -483,6 +484,7 @@ namespace Dravevex
                 }
                 catch (System.Exception ex)
                 {
+                    m_strPhoto = "";
                     CPubLib.ExceptionLog(ex);
                     MessageBox.Show(DmLanguage.LoadString("imageerr"));
                 }
