@@ -64,11 +64,9 @@ namespace Dravevex
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new CDravevex());
-
-            // Application.Run blocks until the main form closes, so this line runs only after the
-            // message loop ends.
+            // Set before Run, which blocks until the main form closes, so the form uses it.
             Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+            Application.Run(new CDravevex());
 
         }
 
