@@ -149,6 +149,27 @@ namespace Dravevex.Tests
         }
 
         [Fact]
+        public void HeightOrWeightThatIsNoNumberIsRefused()
+        {
+            Action<Form> ok = f => f.DialogResult = DialogResult.OK;
+            using (UserInfoForm form = new UserInfoForm(-1))
+            {
+                form.Show();
+                Set(form, "textBoxFamilyName", "Zhang");
+                Set(form, "textBoxGivenName", "San");
+                Set(form, "textBoxWeight", "70");
+                // The point left when the digits of "1.7" are deleted.
+                Set(form, "textBoxHeight", ".");
+                Assert.Equal(string.Format(DmLanguage.LoadString("inputdata"), 30, 250), Modal(form, "buttonSave_Click", ok));
+                Set(form, "textBoxHeight", "170");
+                Set(form, "textBoxWeight", "abc");
+                Assert.Equal(string.Format(DmLanguage.LoadString("inputdata"), 5, 500), Modal(form, "buttonSave_Click", ok));
+                Assert.Equal(-1, form.PatientId);
+            }
+            Assert.Empty(new CUsrMgr().GetUserInGroup("Default"));
+        }
+
+        [Fact]
         public void GroupIsAddedRenamedFilledAndDeleted()
         {
             int id = AddPatient();
@@ -186,6 +207,33 @@ namespace Dravevex.Tests
         }
 
         [Fact]
+        public void RenamedGroupStaysTheListedOne()
+        {
+            int first = AddPatient();
+            int second = AddPatient();
+            new CUsrMgr().AddGroup("Ward");
+            new CUsrMgr().MoveUsrGroup(first, "Ward");
+            new CUsrMgr().MoveUsrGroup(second, "Ward");
+            using (UserMgrForm form = new UserMgrForm())
+            {
+                form._setDelegate += () => { };
+                form.Show();
+                ListView groups = Field<ListView>(form, "listViewUsrGroup");
+                ListView users = Field<ListView>(form, "listViewUsrInfo");
+                groups.Items[1].Selected = true;
+                Click(form, "listViewUsrGroup_MouseClick");
+                Modal(form, "buttonRenameGroup_Click", f => { Set(f, "textBoxGroupName", "Ward 3"); Click(f, "buttonOk_Click"); });
+                users.Items[0].Selected = true;
+                string[] offered = null;
+                Modal(form, "buttonMoveToGroup_Click", f => { offered = Field<ComboBox>(f, "comboBoxGroupList").Items.Cast<string>().ToArray(); Click(f, "buttonOk_Click"); });
+                Assert.Equal(new[] { "Default" }, offered);
+                users.Items[0].Selected = true;
+                Modal(form, "buttonDelUsr_Click", f => f.DialogResult = DialogResult.Yes);
+                Assert.Equal(new[] { "1", "0" }, Column(groups, 1));
+            }
+        }
+
+        [Fact]
         public void DeletedPatientLosesRecordAndFolder()
         {
             int id = AddPatient();
@@ -202,6 +250,34 @@ namespace Dravevex.Tests
             Assert.Equal(1, raised);
             Assert.Null(new CUsrMgr().GetUserById(id));
             Assert.False(Directory.Exists(Path.Combine(m_data, "Default", id.ToString())));
+        }
+
+        [Fact]
+        public void DeclinedDeletesKeepAndDeselectTheirRow()
+        {
+            int id = AddPatient();
+            new CUsrMgr().AddGroup("Ward");
+            using (UserMgrForm form = new UserMgrForm())
+            {
+                form.Show();
+                ListView groups = Field<ListView>(form, "listViewUsrGroup");
+                ListView users = Field<ListView>(form, "listViewUsrInfo");
+                // Chosen with the arrow keys, no row pressed with the mouse yet.
+                groups.Items[1].Selected = true;
+                Modal(form, "buttonDelGroup_Click", f => f.DialogResult = DialogResult.Cancel);
+                Assert.False(groups.Items[1].Selected);
+                // Default clicked with the mouse, its patient chosen with the arrow keys.
+                Rectangle row = groups.Items[0].Bounds;
+                Call(form, "listViewUsrGroup_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, row.X + 5, row.Y + 5, 0));
+                groups.Items[0].Selected = true;
+                Click(form, "listViewUsrGroup_MouseClick");
+                users.Items[0].Selected = true;
+                Modal(form, "buttonDelUsr_Click", f => f.DialogResult = DialogResult.No);
+                Assert.False(users.Items[0].Selected);
+                Assert.True(groups.Items[0].Selected);
+            }
+            Assert.Equal(new[] { "Default", "Ward" }, new CUsrMgr().GetGroupList());
+            Assert.NotNull(new CUsrMgr().GetUserById(id));
         }
 
         [Fact]
