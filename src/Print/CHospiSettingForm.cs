@@ -58,7 +58,6 @@ namespace Dravevex.Print
             InitializeComponent();
 
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Load += new EventHandler(CHospiSettingForm_Load);
         }
 
         private void CHospiSettingForm_Load(object sender, EventArgs e)
@@ -68,14 +67,19 @@ namespace Dravevex.Print
         }
 
         /// <summary>
-        /// The relative path resolves against the process's current directory. If there are several
-        /// Information elements the last one wins; with none, the text boxes keep their text, and
-        /// GetAttribute yields an empty string for a missing attribute.
+        /// Reads HospitalInfo.xml in the program's folder, once it exists (Save creates it). If
+        /// there are several Information elements the last one wins; with none, the text boxes keep
+        /// their text, and GetAttribute yields an empty string for a missing attribute.
         /// </summary>
         private void ReadXml()
         {
+            string path = Path.Combine(CPubLib.GetBaseDirectory(), "HospitalInfo.xml");
+            if (!File.Exists(path))
+            {
+                return;
+            }
             XmlDocument doc = new XmlDocument();
-            doc.Load("HospitalInfo.xml");
+            doc.Load(path);
             XmlElement root = doc.DocumentElement;
             XmlNodeList xnl = root.GetElementsByTagName("Information");
             foreach (XmlNode xn in xnl)
@@ -317,8 +321,8 @@ namespace Dravevex.Print
         }
 
         /// <summary>
-        /// Returns 0 on success or 2 from CreateXmlFile; the existence check uses the base
-        /// directory, while ParseXml works on the relative path.
+        /// Returns 0 on success or 2 from CreateXmlFile; both it and ParseXml use the file in the
+        /// base directory.
         /// </summary>
         private int InitHospitalName()
         {
@@ -366,7 +370,7 @@ namespace Dravevex.Print
         private int ParseXml()
         {
             XmlDocument doc = new XmlDocument();
-            doc.Load("HospitalInfo.xml");
+            doc.Load(m_filepath);
             XmlElement root = doc.DocumentElement;
             XmlNodeList xnl = root.GetElementsByTagName("Information");
             foreach (XmlNode xn in xnl)
@@ -374,7 +378,7 @@ namespace Dravevex.Print
                 xn.Attributes["HospitalName"].Value = this.textBoxHospiName.Text;
                 xn.Attributes["HospitalAdress"].Value = this.textBoxHospiAdress.Text;
             }
-            doc.Save("HospitalInfo.xml");
+            doc.Save(m_filepath);
             return 0;
 
         }

@@ -270,5 +270,38 @@ namespace Dravevex.Tests
                 File.Delete(logo);
             }
         }
+
+        [Fact]
+        public void ClinicSettingsLiveBesideTheProgram()
+        {
+            // Started from another folder, on the first run before the settings file exists: the
+            // form opens empty, and each Save writes the file beside the program.
+            string file = Path.Combine(CPubLib.GetBaseDirectory(), "HospitalInfo.xml");
+            string xml = File.ReadAllText(file);
+            string cwd = Environment.CurrentDirectory;
+            Directory.CreateDirectory(m_data);
+            Environment.CurrentDirectory = m_data;
+            try
+            {
+                File.Delete(file);
+                CHospiSettingForm form = new CHospiSettingForm();
+                form.Show();
+                Field<TextBox>(form, "textBoxHospiName").Text = "North Clinic";
+                Call(form, "buttonSave_Click", null, EventArgs.Empty);
+
+                form = new CHospiSettingForm();
+                form.Show();
+                Assert.Equal("North Clinic", Field<TextBox>(form, "textBoxHospiName").Text);
+                Field<TextBox>(form, "textBoxHospiAdress").Text = "1 Main St";
+                Call(form, "buttonSave_Click", null, EventArgs.Empty);
+                Assert.Contains("HospitalAdress=\"1 Main St\"", File.ReadAllText(file));
+                Assert.False(File.Exists("HospitalInfo.xml"));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                File.WriteAllText(file, xml);
+            }
+        }
     }
 }
