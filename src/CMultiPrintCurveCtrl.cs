@@ -62,8 +62,10 @@ namespace Dravevex
            CMyDate curDate, System.Collections.Generic.Dictionary<int, string> nameDic, VIEWMODE_E viewMode)
         {
             this.panelCurve.Controls.Clear();
+            this.m_curveCtrlList.Clear();
             this.m_height = 0;
             this.m_dateIndex = 0;
+            this.m_bCrossPage = false;
             int dateCount = dateList.Count;
             int w = 0;
             int h = 0;

@@ -66,6 +66,7 @@ namespace Dravevex
         public void setData(EdfLogic.CEdfLogic logic, System.Collections.Generic.List<CMyDate> dateList, System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<CMyDate>> dateDic)
         {
             this.panelGram.Controls.Clear();
+            this.m_gramCtrlList.Clear();
             this.m_height = 0;
             this.m_keysList.Clear();
             this.m_bCrossPage = false;
