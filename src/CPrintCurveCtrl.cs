@@ -39,8 +39,8 @@ namespace Dravevex
         /// </summary>
         public event System.EventHandler SendValue;
         /// <summary>
-        /// Row height, read from the flow curve in setCtrlPos (195 after InitializeComponent); row
-        /// n starts n rows below the first.
+        /// Row height, read from the flow curve in the first setCtrlPos (195 after
+        /// InitializeComponent); row n starts n rows below the first.
         /// </summary>
         private int m_ctrlH = 0;
         /// <summary>
@@ -186,7 +186,8 @@ namespace Dravevex
         /// <summary>
         /// Fills every curve for one date. The pressure range comes from the day's settings, and
         /// the hour axis comes from the usage sections. When the day has no usage, the method stops
-        /// after setting the event data. The name dictionary is passed on only when view is true.
+        /// after setting the event data and emptying the curves' data and hours. The name
+        /// dictionary is passed on only when view is true.
         /// </summary>
         public void setData(CEdfLogic logic, CMyDate date, Dictionary<int, String> nameDic, VIEWMODE_E viewMode, bool view = false)
         {
@@ -248,10 +249,22 @@ namespace Dravevex
             List<CUsageSec> usageList = logic.GetUsageInfo(date);
             int beginH = 0, endH = 0;
             bool cross = false;
-            // With no usage sections the method returns here, and the other curves keep their
-            // previous data, hour lists and modes.
+            // With no usage sections the method returns here, after emptying every curve's data
+            // and hour list so nothing of a previous day stays; the curves keep their modes.
             if (!GetBeginAndEndHour(date, usageList, ref beginH, ref endH, ref cross))
             {
+                cTimeCurveCtrlTheraPres.setData(null, null, null);
+                cTimeCurveCtrlFlow.setData(null, null, null);
+                cTimeCurveCtrlFfl.setData(null, null, null);
+                cTimeCurveCtrlSnore.setData(null, null, null);
+                cTimeCurveCtrlLeak.setData(null, null, null);
+
+                cTimeCurveCtrlTheraPres.setHourList(new List<int>());
+                cTimeCurveCtrlFlow.setHourList(new List<int>());
+                cTimeCurveCtrlFfl.setHourList(new List<int>());
+                cTimeCurveCtrlSnore.setHourList(new List<int>());
+                cTimeCurveCtrlLeak.setHourList(new List<int>());
+                cTimeCurveCtrlEvent.setHourList(new List<int>());
                 return;
             }
 
@@ -418,9 +431,12 @@ namespace Dravevex
 
             m_beginScale.LeftPoint = leftScaleCtlTheraPres.Location;
             m_beginScale.RightPoint = cTimeCurveCtrlTheraPres.Location;
-            // The row height is re-read on every call from the flow curve. A previous call may
-            // have set the flow curve to the pressure height if flow was the first row shown.
-            m_ctrlH = cTimeCurveCtrlFlow.Height;
+            // The row height is read from the flow curve on the first call only: a call with the
+            // pressure row hidden gives the flow curve the pressure height.
+            if (m_ctrlH == 0)
+            {
+                m_ctrlH = cTimeCurveCtrlFlow.Height;
+            }
 
             int baseNum = 0;
 
