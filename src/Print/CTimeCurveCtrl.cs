@@ -132,6 +132,7 @@ namespace Dravevex.Print
             {
                 graph.DrawLine(pen, new PointF(0, i * y + 5), new PointF(Width, i * y + 5));
             }//横线 
+            pen.Dispose();
             // When the scale step is zero, m_interV keeps the value from the previous paint.
             if (!CPubLib.IsZero(m_scapeV))
             {
@@ -159,6 +160,7 @@ namespace Dravevex.Print
             // their previous values.
             if(count <= 1)
             {
+                pen.Dispose();
                 return;
             }
             float x=(float)panelTime.Width /(count - 1);
@@ -198,18 +200,19 @@ namespace Dravevex.Print
                 {
                     if (i == 0)
                     {
-                        graph.DrawString(keyList[i], fnt1, new SolidBrush(Color.Black), x * i, m_baseY + 10);
+                        graph.DrawString(keyList[i], fnt1, Brushes.Black, x * i, m_baseY + 10);
                     }
                     else if (i == (keyList.Count - 1))
                     {
-                        graph.DrawString(keyList[i], fnt1, new SolidBrush(Color.Black), x * i - 45, m_baseY + 10);
+                        graph.DrawString(keyList[i], fnt1, Brushes.Black, x * i - 45, m_baseY + 10);
                     }
                     else
                     {
-                        graph.DrawString(keyList[i], fnt1, new SolidBrush(Color.Black), x * i - 20, m_baseY + 10);
+                        graph.DrawString(keyList[i], fnt1, Brushes.Black, x * i - 20, m_baseY + 10);
                     }
                 }
             }
+            pen.Dispose();
         }
         /// <summary>
         /// Turns samples into points on the named-time axis. Only samples inside the window from
@@ -332,6 +335,7 @@ namespace Dravevex.Print
                     continue;
                 }
                 Pen pen = new Pen(color, m_penW);
+                SolidBrush brush = new SolidBrush(color);
 
                 List<CEdfValueT> list = m_eveDic[key].EdfValue;
                 foreach (CEdfValueT value in list)
@@ -383,7 +387,7 @@ namespace Dravevex.Print
 
                                 graph.DrawLine(pen, pot, new PointF(pot.X, m_baseY));
 
-                                graph.DrawString(value.EdfValue.ToString(), fnt1, new SolidBrush(color), pot.X - 5, pot.Y - 15);
+                                graph.DrawString(value.EdfValue.ToString(), fnt1, brush, pot.X - 5, pot.Y - 15);
                             }
                         }
                         else
@@ -393,6 +397,8 @@ namespace Dravevex.Print
                         }
                     }
                 }
+                pen.Dispose();
+                brush.Dispose();
             }
         }
         /// <summary>
@@ -483,6 +489,7 @@ namespace Dravevex.Print
                     }
                 }
             }
+            pen.Dispose();
         }
         /// <summary>
         /// Maps values onto the hour axis, with the first hour as time zero and the last hour at
@@ -563,6 +570,7 @@ namespace Dravevex.Print
                     }
                     List<CEdfValueT> list = m_eveDic[key].EdfValue;
                     Pen pen = new Pen(color, m_penW);
+                    SolidBrush brush = new SolidBrush(color);
                     PointF pot;
                     pot = new PointF();
                     foreach (CEdfValueT value in list)
@@ -589,7 +597,7 @@ namespace Dravevex.Print
                                 {
                                     graph.DrawLine(pen, pot, new PointF(pot.X, m_baseY));
 
-                                    graph.DrawString(value.EdfValue.ToString(), fnt1, new SolidBrush(color), pot.X - 5, pot.Y - 15);
+                                    graph.DrawString(value.EdfValue.ToString(), fnt1, brush, pot.X - 5, pot.Y - 15);
                                 }
                             }
                             else
@@ -599,6 +607,8 @@ namespace Dravevex.Print
                             }
                         }
                     }
+                    pen.Dispose();
+                    brush.Dispose();
                 }
             }
         }
