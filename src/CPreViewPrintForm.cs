@@ -1204,21 +1204,21 @@ namespace Dravevex
         }
 
         /// <summary>
-        /// Called from worker threads. It waits until the modal wait form is actually visible,
-        /// because hiding it before ShowDialog displays it would leave the caller blocked.
+        /// Called from worker threads; it returns once the UI thread has hidden the wait form. The
+        /// UI thread runs the call when it next pumps messages, which after starting the worker is
+        /// in the wait form's ShowDialog, so the form is shown by then. BeginInvoke, since Mono runs
+        /// Invoke on the calling thread while the form loads, and Load builds the gram view.
         /// </summary>
         private void HideWaitForm()
         {
-            while (!m_waitForm.Visible)
+            this.EndInvoke(this.BeginInvoke((MethodInvoker)delegate
             {
-                Console.WriteLine("[HideWaitForm] hiding!");
-                Thread.Sleep(10);
-            }
-            m_waitForm.SetProgress(100);
-            // Setting DialogResult and hiding the form ends the ShowDialog call the UI thread is
-            // waiting in.
-            m_waitForm.DialogResult = DialogResult.OK;
-            m_waitForm.Hide();
+                m_waitForm.SetProgress(100);
+                // Setting DialogResult and hiding the form ends the ShowDialog call the UI thread
+                // is waiting in.
+                m_waitForm.DialogResult = DialogResult.OK;
+                m_waitForm.Hide();
+            }));
         }
 
         private void buttonPre_Click(object sender, EventArgs e)
@@ -1537,12 +1537,22 @@ namespace Dravevex
 
         /// <summary>
         /// Worker-thread body. The wait form is closed before the result message, so the modal
-        /// dialog ends first.
+        /// dialog ends first. A file that cannot be written or a page that fails to render ends in
+        /// the failure message, and the next print starts again from page 0.
         /// </summary>
         private void SavePdf(object obj)
         {
             string fileName = (string)obj;
-            bool saveReuslt = saveToPdf(fileName);
+            bool saveReuslt = false;
+            try
+            {
+                saveReuslt = saveToPdf(fileName);
+            }
+            catch (Exception e)
+            {
+                CPubLib.ExceptionLog(e);
+                m_curPage = 0;
+            }
             HideWaitForm();
             if (saveReuslt)
             {
@@ -1562,8 +1572,9 @@ namespace Dravevex
             m_curPage = 0;
             Graphics g = this.CreateGraphics();
             // Page 0 is rendered before the loop. Draw also paints each page onto the form's own
-            // surface through g.
-            Bitmap bmp = Draw(g);
+            // surface through g. It runs on the UI thread, since it shows, sizes and draws the
+            // controls.
+            Bitmap bmp = (Bitmap)this.Invoke(new Func<Graphics, Bitmap>(Draw), g);
             PdfSharp.Pdf.PdfDocument doc = new PdfSharp.Pdf.PdfDocument();
             bool started = false;
             while (m_curPage < m_pageCount)
@@ -1591,7 +1602,7 @@ namespace Dravevex
                 {
                     break;
                 }
-                bmp = Draw(g);
+                bmp = (Bitmap)this.Invoke(new Func<Graphics, Bitmap>(Draw), g);
             }
             doc.Save(FileName);
             doc.Dispose();
@@ -1734,8 +1745,8 @@ namespace Dravevex
 
 
         /// <summary>
-        /// One wait form serves control building and PDF export; the UI thread shows it and worker
-        /// threads close it.
+        /// One wait form serves control building and PDF export; the UI thread shows it, and hides it
+        /// when a worker thread is done.
         /// </summary>
         private CWaitingForm m_waitForm = new CWaitingForm();
         /// <summary>

@@ -1,7 +1,8 @@
 /*
  * The report through CPreViewPrintForm as the main window opens it, on a patient whose folder
  * holds a stand-in card: each mode's page and control counts against the form's own comments,
- * the PDF that saveToPdf writes, the paging rules under it, and the clinic settings.
+ * the PDF that saveToPdf writes, also from save as's worker thread, the paging rules under it,
+ * and the clinic settings.
  */
 using System;
 using System.Collections.Generic;
@@ -10,8 +11,10 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using DeviceCard;
+using DmSpLocalizationMgr;
 using Dravevex.Print;
 using EdfLogic;
 using PdfSharp.Pdf.IO;
@@ -97,6 +100,31 @@ namespace Dravevex.Tests
             Assert.Equal(pages, pdf.PageCount);
             // Each page is its 750 x 1090 bitmap at 96 dpi.
             Assert.Contains("562.5 0 0 817.5", Encoding.ASCII.GetString(pdf.Pages[0].Contents.CreateSingleContent().Stream.UnfilteredValue));
+        }
+
+        /// <summary>
+        /// Saves as "save as" does after its file dialog, SavePdf on a worker thread while the wait
+        /// form is shown, and answers the message box the worker shows at the end with its text.
+        /// </summary>
+        static string SaveAs(CPreViewPrintForm form, string file)
+        {
+            int open = Application.OpenForms.Count;
+            Thread worker = new Thread(o => Call(form, "SavePdf", o));
+            worker.Start(file);
+            Field<CWaitingForm>(form, "m_waitForm").ShowDialog();
+            string text = null;
+            while (worker.IsAlive)
+            {
+                Application.DoEvents();
+                Form box = Application.OpenForms.Cast<Form>().Skip(open).FirstOrDefault(f => !(f is CWaitingForm));
+                if (box != null && text == null)
+                {
+                    text = (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
+                    box.DialogResult = DialogResult.OK;
+                }
+                Thread.Sleep(10);
+            }
+            return text;
         }
 
         [Fact]
@@ -212,6 +240,34 @@ namespace Dravevex.Tests
             Assert.True(curve.isCrossPage());
             Assert.Equal(3, curve.GetDateIndex());
             Assert.Equal(1170, curve.GetHeight());
+        }
+
+        [Fact]
+        public void SaveAsRunsOnTheUiThreadAndReportsAFailure()
+        {
+            int id;
+            CEdfLogic logic = Patient(35, out id);
+            using (CPreViewPrintForm form = Report(logic, id, logic.TotalUsedDate(), new List<CURVEVIEW_E>(), Enum.GetValues(typeof(GRAMVIEW_E)).Cast<GRAMVIEW_E>().ToList()))
+            {
+                // The export shows, sizes and draws the two gram controls, and closes the wait
+                // form, all on the UI thread.
+                List<int> threads = new List<int>();
+                foreach (CMultiPrintGramCtrl gram in Field<List<CMultiPrintGramCtrl>>(form, "m_printGramCtrlList"))
+                {
+                    gram.VisibleChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+                }
+                Field<CWaitingForm>(form, "m_waitForm").FormClosing += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+                string file = Path.Combine(m_data, "report.pdf");
+                Assert.Equal(DmLanguage.LoadString("savesuccess") + file, SaveAs(form, file));
+                Assert.NotEmpty(threads);
+                Assert.All(threads, t => Assert.Equal(Thread.CurrentThread.ManagedThreadId, t));
+                Assert.Equal(4, PdfReader.Open(file, PdfDocumentOpenMode.Import).PageCount);
+
+                // A folder that is gone ends in the failure message, and the next print starts at
+                // page 0.
+                Assert.Equal(DmLanguage.LoadString("savefail"), SaveAs(form, Path.Combine(m_data, "gone", "report.pdf")));
+                Assert.Equal(0, Field<int>(form, "m_curPage"));
+            }
         }
 
         [Fact]
