@@ -2499,15 +2499,20 @@ namespace Dravevex
         }
 
         /// <summary>
-        /// Loads HospitalInfo.xml from the current working directory and reads the name and address
-        /// attributes. It always returns 0.
+        /// Loads HospitalInfo.xml from the program's folder, when it is there, and reads the name
+        /// and address attributes. It always returns 0.
         /// </summary>
         private int ReadXml()
         {
+            string xmlPath = Path.Combine(CPubLib.GetBaseDirectory(), "HospitalInfo.xml");
+            if (!File.Exists(xmlPath))
+            {
+                return 0;
+            }
             XmlDocument xml = new XmlDocument();
             // With no resolver, external entities and DTDs referenced by the file are not fetched.
             xml.XmlResolver = null;
-            xml.Load("HospitalInfo.xml");
+            xml.Load(xmlPath);
 
             XmlElement root = xml.DocumentElement;
 

@@ -250,7 +250,8 @@ namespace Dravevex.Tests
             using (CPreViewPrintForm form = Report(logic, id, logic.TotalUsedDate(), new List<CURVEVIEW_E>(), Enum.GetValues(typeof(GRAMVIEW_E)).Cast<GRAMVIEW_E>().ToList()))
             {
                 // The export shows, sizes and draws the two gram controls, and closes the wait
-                // form, all on the UI thread.
+                // form, all on the UI thread; the clinic's file is read from the program's folder
+                // also when a file dialog has changed the current one.
                 List<int> threads = new List<int>();
                 foreach (CMultiPrintGramCtrl gram in Field<List<CMultiPrintGramCtrl>>(form, "m_printGramCtrlList"))
                 {
@@ -258,7 +259,16 @@ namespace Dravevex.Tests
                 }
                 Field<CWaitingForm>(form, "m_waitForm").FormClosing += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
                 string file = Path.Combine(m_data, "report.pdf");
-                Assert.Equal(DmLanguage.LoadString("savesuccess") + file, SaveAs(form, file));
+                string cwd = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = m_data;
+                try
+                {
+                    Assert.Equal(DmLanguage.LoadString("savesuccess") + file, SaveAs(form, file));
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = cwd;
+                }
                 Assert.NotEmpty(threads);
                 Assert.All(threads, t => Assert.Equal(Thread.CurrentThread.ManagedThreadId, t));
                 Assert.Equal(4, PdfReader.Open(file, PdfDocumentOpenMode.Import).PageCount);
