@@ -592,9 +592,10 @@ namespace Dravevex
                     else
                     {
                         x = 0;
-                        // The offset assumes the control started on page 0, after the 3 bands
-                        // drawn there. Page 1 begins at 3 * 195 = 585.
-                        y1 = (3 + (m_curPage - 1) * 5) * m_grahpH;
+                        // The offset skips the bands the control has already drawn: those it holds
+                        // less those still owed. For the first control page 1 begins at 3 * 195 =
+                        // 585, after the 3 bands drawn on page 0.
+                        y1 = (panelBmp.Height / m_grahpH - leftBmp) * m_grahpH;
                         imgW = panelBmp.Width;
                         imgH = m_leftBmp * m_grahpH;
                     }

@@ -2,7 +2,7 @@
  * The report through CPreViewPrintForm as the main window opens it, on a patient whose folder
  * holds a stand-in card: each mode's page and control counts against the form's own comments,
  * the PDF that saveToPdf writes, also from save as's worker thread, the paging rules under it,
- * and the clinic settings.
+ * the pages of each control in turn, and the clinic settings.
  */
 using System;
 using System.Collections.Generic;
@@ -100,6 +100,36 @@ namespace Dravevex.Tests
             Assert.Equal(pages, pdf.PageCount);
             // Each page is its 750 x 1090 bitmap at 96 dpi.
             Assert.Contains("562.5 0 0 817.5", Encoding.ASCII.GetString(pdf.Pages[0].Contents.CreateSingleContent().Stream.UnfilteredValue));
+        }
+
+        /// <summary>
+        /// Shows the first control with the pager hidden, as preview, print and save as do first.
+        /// </summary>
+        static void FirstControl(CPreViewPrintForm form)
+        {
+            form.GetType().GetField("m_printCtrlIndex", Any).SetValue(form, 0);
+            Call(form, "setCtrlData");
+            Call(form, "setCtrlView", false);
+        }
+
+        /// <summary>
+        /// Renders the first so many pages in order from the first control, as saveToPdf does, and
+        /// tells for each whether its body, between the header and footer rules, holds anything.
+        /// </summary>
+        static List<bool> Bodies(CPreViewPrintForm form, int pages)
+        {
+            FirstControl(form);
+            List<bool> bodies = new List<bool>();
+            for (int i = 0; i < pages; i++)
+            {
+                form.GetType().GetField("m_curPage", Any).SetValue(form, i);
+                using (Bitmap page = (Bitmap)Call(form, "Draw", Graphics.FromImage(new Bitmap(1, 1))))
+                {
+                    bodies.Add(Enumerable.Range(75, 990).Any(y => Enumerable.Range(0, page.Width).Any(x => page.GetPixel(x, y).A > 0 && page.GetPixel(x, y).ToArgb() != Color.White.ToArgb())));
+                }
+            }
+            form.GetType().GetField("m_curPage", Any).SetValue(form, 0);
+            return bodies;
         }
 
         /// <summary>
@@ -240,6 +270,24 @@ namespace Dravevex.Tests
             Assert.True(curve.isCrossPage());
             Assert.Equal(3, curve.GetDateIndex());
             Assert.Equal(1170, curve.GetHeight());
+        }
+
+        [Fact]
+        public void PagesShowEachControlInTurn()
+        {
+            int id;
+            CEdfLogic logic = Patient(35, out id);
+            List<CMyDate> dates = logic.TotalUsedDate();
+            List<CURVEVIEW_E> curves = new List<CURVEVIEW_E> { CURVEVIEW_E.CURVE_THERAPY, CURVEVIEW_E.CURVE_EVENT, CURVEVIEW_E.CURVE_LEAK };
+            List<GRAMVIEW_E> grams = new List<GRAMVIEW_E> { GRAMVIEW_E.GRAM_USAGE, GRAMVIEW_E.GRAM_TOTAL, GRAMVIEW_E.GRAM_AHI,
+                GRAMVIEW_E.GRAM_LEAK, GRAMVIEW_E.GRAM_PRES, GRAMVIEW_E.GRAM_INSP, GRAMVIEW_E.GRAM_EXP };
+            using (CPreViewPrintForm form = Report(logic, id, dates.GetRange(0, 3), curves, grams))
+            {
+                // Seven grams for each date group, 14 bands in 2 controls: the second control starts
+                // under the first one's last 4 bands on page 1, and page 2 goes on with its bands 2-6.
+                Assert.Equal(2, Field<int>(form, "m_printCtrlCount"));
+                Assert.Equal(new[] { true, true, true, true }, Bodies(form, 4));
+            }
         }
 
         [Fact]
