@@ -182,9 +182,13 @@ namespace Dravevex
             else
             {
                 e.HasMorePages = false;
-                // Going back to page 0 after the last page lets the next preview or print start
-                // over. A preview dialog runs the document again when it prints.
+                // Going back to page 0 and the first control, pager hidden, after the last page
+                // lets the next preview or print start over. A preview dialog runs the document
+                // again when it prints.
                 m_curPage = 0;
+                m_printCtrlIndex = 0;
+                setCtrlData();
+                setCtrlView(false);
             }
         }
 

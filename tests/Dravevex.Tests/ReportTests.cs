@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -287,6 +288,22 @@ namespace Dravevex.Tests
                 // under the first one's last 4 bands on page 1, and page 2 goes on with its bands 2-6.
                 Assert.Equal(2, Field<int>(form, "m_printCtrlCount"));
                 Assert.Equal(new[] { true, true, true, true }, Bodies(form, 4));
+
+                // The preview dialog prints the document again, from the first control.
+                PrintDocument doc = Field<PrintDocument>(form, "printDocument1");
+                doc.PrintController = new PreviewPrintController();
+                FirstControl(form);
+                List<Bitmap> runs = new List<Bitmap>();
+                for (int run = 0; run < 2; run++)
+                {
+                    doc.Print();
+                    runs.AddRange(((PreviewPrintController)doc.PrintController).GetPreviewPageInfo().Select(p => new Bitmap(p.Image)));
+                }
+                Assert.Equal(8, runs.Count);
+                for (int i = 0; i < 4; i++)
+                {
+                    Assert.All(Enumerable.Range(75, 990), y => Assert.Equal(runs[i].GetPixel(200, y), runs[i + 4].GetPixel(200, y)));
+                }
             }
         }
 
