@@ -1367,14 +1367,13 @@ namespace Dravevex
                     break;
                 case PRINTMODE_E.MODE_All:
                     // Entries 0 and 1 (statistics and the first gram control) stay visible, and
-                    // the entry at index + 2 is shown. With one gram control, that is the
-                    // m_printCtrlIndex-th curve control. With two entries or fewer the loop does
-                    // nothing.
+                    // the m_printCtrlIndex-th curve control, which follows the statistics and all
+                    // gram controls, is shown. With two entries or fewer the loop does nothing.
                     for (int i = 2; i < m_printAllCtrlList.Count; i++)
                     {
                         m_printAllCtrlList[0].Visible = true;
                         m_printAllCtrlList[1].Visible = true;
-                        m_printAllCtrlList[i].Visible = (i == m_printCtrlIndex + 2);
+                        m_printAllCtrlList[i].Visible = (i == m_printCtrlIndex + 1 + gramCount);
                     }
                     break;
             }

@@ -304,6 +304,12 @@ namespace Dravevex.Tests
                 {
                     Assert.All(Enumerable.Range(75, 990), y => Assert.Equal(runs[i].GetPixel(200, y), runs[i + 4].GetPixel(200, y)));
                 }
+
+                // All mode with the two gram controls: the first curve control follows the first
+                // gram control, on pages 2 and 3.
+                Mode(form, PRINTMODE_E.MODE_All);
+                Assert.Equal(2, Field<List<CMultiPrintGramCtrl>>(form, "m_printGramCtrlList").Count);
+                Assert.True(Bodies(form, 4)[3]);
             }
         }
 
