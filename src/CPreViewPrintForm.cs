@@ -834,6 +834,7 @@ namespace Dravevex
             foreach (CMultiPrintCurveCtrl curveCtrl in m_printCurveCtrlList)
             {
                 panelData.Controls.Remove(curveCtrl);
+                curveCtrl.Dispose();
             }
             m_printCurveCtrlList.Clear();
 
@@ -896,6 +897,7 @@ namespace Dravevex
             panelData.Controls.Clear();
             panelData.Width = 789;
             m_printMode = PRINTMODE_E.MODE_GRAMS;
+            m_printGramCtrlList.ForEach(ctrl => ctrl.Dispose());
             m_printGramCtrlList.Clear();
             // getDateList appends to m_dateDic, so the old groups must go first.
             m_dateDic.Clear();
@@ -981,6 +983,7 @@ namespace Dravevex
             m_printStaticCtrl.Location = new Point(0, 0);
             m_printAllCtrlList.Add(m_printStaticCtrl);
 
+            m_printGramCtrlList.ForEach(ctrl => ctrl.Dispose());
             m_printGramCtrlList.Clear();
             m_dateDic.Clear();
             m_printCtrlIndex = 0;
@@ -1021,6 +1024,7 @@ namespace Dravevex
                     panelData.Controls.Add(m_printGramCtrlList[i]);
                 }
             }
+            m_printCurveCtrlList.ForEach(ctrl => ctrl.Dispose());
             m_printCurveCtrlList.Clear();
             m_printCtrlIndex = 0;
             int count = theDateList.Count * m_curveList.Count;
@@ -1608,6 +1612,7 @@ namespace Dravevex
                 }
                 bmp = (Bitmap)this.Invoke(new Func<Graphics, Bitmap>(Draw), g);
             }
+            g.Dispose();
             doc.Save(FileName);
             doc.Dispose();
             m_curPage = 0;
@@ -2587,6 +2592,10 @@ namespace Dravevex
             graph.DrawString(str, fontNew, Brushes.Black, new PointF(m_pageW + m_leftDis - 60, 1070));
 
             graph.DrawLine(pen, m_leftDis, 1070, m_pageW + m_leftDis, 1070);
+            fontBinFen.Dispose();
+            fontNew.Dispose();
+            f.Dispose();
+            pen.Dispose();
 
             //hopital logo file path and read file
 
@@ -2605,7 +2614,9 @@ namespace Dravevex
                 {
                     // The logo is scaled to 75 x 58 pixels, with m_printUp serving as the width,
                     // so it fits above the rule at y 65.
-                    Bitmap bmp = new Bitmap(Image.FromFile(imageName2), m_printUp, 58);
+                    Image img = Image.FromFile(imageName2);
+                    Bitmap bmp = new Bitmap(img, m_printUp, 58);
+                    img.Dispose();
 
                     // Integer division gives x = 750 / 100 = 7, at y 3.
                     graph.DrawImage(bmp, (m_pageW + m_leftDis) / 100, 3);
