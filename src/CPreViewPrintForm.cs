@@ -182,9 +182,13 @@ namespace Dravevex
             else
             {
                 e.HasMorePages = false;
-                // Going back to page 0 after the last page lets the next preview or print start
-                // over. A preview dialog runs the document again when it prints.
+                // Going back to page 0 and the first control, pager hidden, after the last page
+                // lets the next preview or print start over. A preview dialog runs the document
+                // again when it prints.
                 m_curPage = 0;
+                m_printCtrlIndex = 0;
+                setCtrlData();
+                setCtrlView(false);
             }
         }
 
@@ -592,9 +596,10 @@ namespace Dravevex
                     else
                     {
                         x = 0;
-                        // The offset assumes the control started on page 0, after the 3 bands
-                        // drawn there. Page 1 begins at 3 * 195 = 585.
-                        y1 = (3 + (m_curPage - 1) * 5) * m_grahpH;
+                        // The offset skips the bands the control has already drawn: those it holds
+                        // less those still owed. For the first control page 1 begins at 3 * 195 =
+                        // 585, after the 3 bands drawn on page 0.
+                        y1 = (panelBmp.Height / m_grahpH - leftBmp) * m_grahpH;
                         imgW = panelBmp.Width;
                         imgH = m_leftBmp * m_grahpH;
                     }
@@ -829,6 +834,7 @@ namespace Dravevex
             foreach (CMultiPrintCurveCtrl curveCtrl in m_printCurveCtrlList)
             {
                 panelData.Controls.Remove(curveCtrl);
+                curveCtrl.Dispose();
             }
             m_printCurveCtrlList.Clear();
 
@@ -891,6 +897,7 @@ namespace Dravevex
             panelData.Controls.Clear();
             panelData.Width = 789;
             m_printMode = PRINTMODE_E.MODE_GRAMS;
+            m_printGramCtrlList.ForEach(ctrl => ctrl.Dispose());
             m_printGramCtrlList.Clear();
             // getDateList appends to m_dateDic, so the old groups must go first.
             m_dateDic.Clear();
@@ -976,6 +983,7 @@ namespace Dravevex
             m_printStaticCtrl.Location = new Point(0, 0);
             m_printAllCtrlList.Add(m_printStaticCtrl);
 
+            m_printGramCtrlList.ForEach(ctrl => ctrl.Dispose());
             m_printGramCtrlList.Clear();
             m_dateDic.Clear();
             m_printCtrlIndex = 0;
@@ -1016,6 +1024,7 @@ namespace Dravevex
                     panelData.Controls.Add(m_printGramCtrlList[i]);
                 }
             }
+            m_printCurveCtrlList.ForEach(ctrl => ctrl.Dispose());
             m_printCurveCtrlList.Clear();
             m_printCtrlIndex = 0;
             int count = theDateList.Count * m_curveList.Count;
@@ -1204,21 +1213,21 @@ namespace Dravevex
         }
 
         /// <summary>
-        /// Called from worker threads. It waits until the modal wait form is actually visible,
-        /// because hiding it before ShowDialog displays it would leave the caller blocked.
+        /// Called from worker threads; it returns once the UI thread has hidden the wait form. The
+        /// UI thread runs the call when it next pumps messages, which after starting the worker is
+        /// in the wait form's ShowDialog, so the form is shown by then. BeginInvoke, since Mono runs
+        /// Invoke on the calling thread while the form loads, and Load builds the gram view.
         /// </summary>
         private void HideWaitForm()
         {
-            while (!m_waitForm.Visible)
+            this.EndInvoke(this.BeginInvoke((MethodInvoker)delegate
             {
-                Console.WriteLine("[HideWaitForm] hiding!");
-                Thread.Sleep(10);
-            }
-            m_waitForm.SetProgress(100);
-            // Setting DialogResult and hiding the form ends the ShowDialog call the UI thread is
-            // waiting in.
-            m_waitForm.DialogResult = DialogResult.OK;
-            m_waitForm.Hide();
+                m_waitForm.SetProgress(100);
+                // Setting DialogResult and hiding the form ends the ShowDialog call the UI thread
+                // is waiting in.
+                m_waitForm.DialogResult = DialogResult.OK;
+                m_waitForm.Hide();
+            }));
         }
 
         private void buttonPre_Click(object sender, EventArgs e)
@@ -1362,14 +1371,13 @@ namespace Dravevex
                     break;
                 case PRINTMODE_E.MODE_All:
                     // Entries 0 and 1 (statistics and the first gram control) stay visible, and
-                    // the entry at index + 2 is shown. With one gram control, that is the
-                    // m_printCtrlIndex-th curve control. With two entries or fewer the loop does
-                    // nothing.
+                    // the m_printCtrlIndex-th curve control, which follows the statistics and all
+                    // gram controls, is shown. With two entries or fewer the loop does nothing.
                     for (int i = 2; i < m_printAllCtrlList.Count; i++)
                     {
                         m_printAllCtrlList[0].Visible = true;
                         m_printAllCtrlList[1].Visible = true;
-                        m_printAllCtrlList[i].Visible = (i == m_printCtrlIndex + 2);
+                        m_printAllCtrlList[i].Visible = (i == m_printCtrlIndex + 1 + gramCount);
                     }
                     break;
             }
@@ -1537,12 +1545,22 @@ namespace Dravevex
 
         /// <summary>
         /// Worker-thread body. The wait form is closed before the result message, so the modal
-        /// dialog ends first.
+        /// dialog ends first. A file that cannot be written or a page that fails to render ends in
+        /// the failure message, and the next print starts again from page 0.
         /// </summary>
         private void SavePdf(object obj)
         {
             string fileName = (string)obj;
-            bool saveReuslt = saveToPdf(fileName);
+            bool saveReuslt = false;
+            try
+            {
+                saveReuslt = saveToPdf(fileName);
+            }
+            catch (Exception e)
+            {
+                CPubLib.ExceptionLog(e);
+                m_curPage = 0;
+            }
             HideWaitForm();
             if (saveReuslt)
             {
@@ -1562,8 +1580,9 @@ namespace Dravevex
             m_curPage = 0;
             Graphics g = this.CreateGraphics();
             // Page 0 is rendered before the loop. Draw also paints each page onto the form's own
-            // surface through g.
-            Bitmap bmp = Draw(g);
+            // surface through g. It runs on the UI thread, since it shows, sizes and draws the
+            // controls.
+            Bitmap bmp = (Bitmap)this.Invoke(new Func<Graphics, Bitmap>(Draw), g);
             PdfSharp.Pdf.PdfDocument doc = new PdfSharp.Pdf.PdfDocument();
             bool started = false;
             while (m_curPage < m_pageCount)
@@ -1591,8 +1610,9 @@ namespace Dravevex
                 {
                     break;
                 }
-                bmp = Draw(g);
+                bmp = (Bitmap)this.Invoke(new Func<Graphics, Bitmap>(Draw), g);
             }
+            g.Dispose();
             doc.Save(FileName);
             doc.Dispose();
             m_curPage = 0;
@@ -1734,8 +1754,8 @@ namespace Dravevex
 
 
         /// <summary>
-        /// One wait form serves control building and PDF export; the UI thread shows it and worker
-        /// threads close it.
+        /// One wait form serves control building and PDF export; the UI thread shows it, and hides it
+        /// when a worker thread is done.
         /// </summary>
         private CWaitingForm m_waitForm = new CWaitingForm();
         /// <summary>
@@ -2488,15 +2508,20 @@ namespace Dravevex
         }
 
         /// <summary>
-        /// Loads HospitalInfo.xml from the current working directory and reads the name and address
-        /// attributes. It always returns 0.
+        /// Loads HospitalInfo.xml from the program's folder, when it is there, and reads the name
+        /// and address attributes. It always returns 0.
         /// </summary>
         private int ReadXml()
         {
+            string xmlPath = Path.Combine(CPubLib.GetBaseDirectory(), "HospitalInfo.xml");
+            if (!File.Exists(xmlPath))
+            {
+                return 0;
+            }
             XmlDocument xml = new XmlDocument();
             // With no resolver, external entities and DTDs referenced by the file are not fetched.
             xml.XmlResolver = null;
-            xml.Load("HospitalInfo.xml");
+            xml.Load(xmlPath);
 
             XmlElement root = xml.DocumentElement;
 
@@ -2567,6 +2592,10 @@ namespace Dravevex
             graph.DrawString(str, fontNew, Brushes.Black, new PointF(m_pageW + m_leftDis - 60, 1070));
 
             graph.DrawLine(pen, m_leftDis, 1070, m_pageW + m_leftDis, 1070);
+            fontBinFen.Dispose();
+            fontNew.Dispose();
+            f.Dispose();
+            pen.Dispose();
 
             //hopital logo file path and read file
 
@@ -2585,7 +2614,9 @@ namespace Dravevex
                 {
                     // The logo is scaled to 75 x 58 pixels, with m_printUp serving as the width,
                     // so it fits above the rule at y 65.
-                    Bitmap bmp = new Bitmap(Image.FromFile(imageName2), m_printUp, 58);
+                    Image img = Image.FromFile(imageName2);
+                    Bitmap bmp = new Bitmap(img, m_printUp, 58);
+                    img.Dispose();
 
                     // Integer division gives x = 750 / 100 = 7, at y 3.
                     graph.DrawImage(bmp, (m_pageW + m_leftDis) / 100, 3);

@@ -1,17 +1,21 @@
 /*
  * The report through CPreViewPrintForm as the main window opens it, on a patient whose folder
  * holds a stand-in card: each mode's page and control counts against the form's own comments,
- * the PDF that saveToPdf writes, the paging rules under it, and the clinic settings.
+ * the PDF that saveToPdf writes, also from save as's worker thread, the paging rules under it,
+ * the pages of each control in turn, and the clinic settings.
  */
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using DeviceCard;
+using DmSpLocalizationMgr;
 using Dravevex.Print;
 using EdfLogic;
 using PdfSharp.Pdf.IO;
@@ -97,6 +101,61 @@ namespace Dravevex.Tests
             Assert.Equal(pages, pdf.PageCount);
             // Each page is its 750 x 1090 bitmap at 96 dpi.
             Assert.Contains("562.5 0 0 817.5", Encoding.ASCII.GetString(pdf.Pages[0].Contents.CreateSingleContent().Stream.UnfilteredValue));
+        }
+
+        /// <summary>
+        /// Shows the first control with the pager hidden, as preview, print and save as do first.
+        /// </summary>
+        static void FirstControl(CPreViewPrintForm form)
+        {
+            form.GetType().GetField("m_printCtrlIndex", Any).SetValue(form, 0);
+            Call(form, "setCtrlData");
+            Call(form, "setCtrlView", false);
+        }
+
+        /// <summary>
+        /// Renders the first so many pages in order from the first control, as saveToPdf does, and
+        /// tells for each whether its body, between the header and footer rules, holds anything.
+        /// </summary>
+        static List<bool> Bodies(CPreViewPrintForm form, int pages)
+        {
+            FirstControl(form);
+            List<bool> bodies = new List<bool>();
+            for (int i = 0; i < pages; i++)
+            {
+                form.GetType().GetField("m_curPage", Any).SetValue(form, i);
+                using (Bitmap page = (Bitmap)Call(form, "Draw", Graphics.FromImage(new Bitmap(1, 1))))
+                {
+                    bodies.Add(Enumerable.Range(75, 990).Any(y => Enumerable.Range(0, page.Width).Any(x => page.GetPixel(x, y).A > 0 && page.GetPixel(x, y).ToArgb() != Color.White.ToArgb())));
+                }
+            }
+            form.GetType().GetField("m_curPage", Any).SetValue(form, 0);
+            return bodies;
+        }
+
+        /// <summary>
+        /// Saves as "save as" does after its file dialog, SavePdf on a worker thread while the wait
+        /// form is shown, and answers the message box the worker shows at the end with its text.
+        /// </summary>
+        static string SaveAs(CPreViewPrintForm form, string file)
+        {
+            int open = Application.OpenForms.Count;
+            Thread worker = new Thread(o => Call(form, "SavePdf", o));
+            worker.Start(file);
+            Field<CWaitingForm>(form, "m_waitForm").ShowDialog();
+            string text = null;
+            while (worker.IsAlive)
+            {
+                Application.DoEvents();
+                Form box = Application.OpenForms.Cast<Form>().Skip(open).FirstOrDefault(f => !(f is CWaitingForm));
+                if (box != null && text == null)
+                {
+                    text = (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
+                    box.DialogResult = DialogResult.OK;
+                }
+                Thread.Sleep(10);
+            }
+            return text;
         }
 
         [Fact]
@@ -212,6 +271,84 @@ namespace Dravevex.Tests
             Assert.True(curve.isCrossPage());
             Assert.Equal(3, curve.GetDateIndex());
             Assert.Equal(1170, curve.GetHeight());
+        }
+
+        [Fact]
+        public void PagesShowEachControlInTurn()
+        {
+            int id;
+            CEdfLogic logic = Patient(35, out id);
+            List<CMyDate> dates = logic.TotalUsedDate();
+            List<CURVEVIEW_E> curves = new List<CURVEVIEW_E> { CURVEVIEW_E.CURVE_THERAPY, CURVEVIEW_E.CURVE_EVENT, CURVEVIEW_E.CURVE_LEAK };
+            List<GRAMVIEW_E> grams = new List<GRAMVIEW_E> { GRAMVIEW_E.GRAM_USAGE, GRAMVIEW_E.GRAM_TOTAL, GRAMVIEW_E.GRAM_AHI,
+                GRAMVIEW_E.GRAM_LEAK, GRAMVIEW_E.GRAM_PRES, GRAMVIEW_E.GRAM_INSP, GRAMVIEW_E.GRAM_EXP };
+            using (CPreViewPrintForm form = Report(logic, id, dates.GetRange(0, 3), curves, grams))
+            {
+                // Seven grams for each date group, 14 bands in 2 controls: the second control starts
+                // under the first one's last 4 bands on page 1, and page 2 goes on with its bands 2-6.
+                Assert.Equal(2, Field<int>(form, "m_printCtrlCount"));
+                Assert.Equal(new[] { true, true, true, true }, Bodies(form, 4));
+
+                // The preview dialog prints the document again, from the first control.
+                PrintDocument doc = Field<PrintDocument>(form, "printDocument1");
+                doc.PrintController = new PreviewPrintController();
+                FirstControl(form);
+                List<Bitmap> runs = new List<Bitmap>();
+                for (int run = 0; run < 2; run++)
+                {
+                    doc.Print();
+                    runs.AddRange(((PreviewPrintController)doc.PrintController).GetPreviewPageInfo().Select(p => new Bitmap(p.Image)));
+                }
+                Assert.Equal(8, runs.Count);
+                for (int i = 0; i < 4; i++)
+                {
+                    Assert.All(Enumerable.Range(75, 990), y => Assert.Equal(runs[i].GetPixel(200, y), runs[i + 4].GetPixel(200, y)));
+                }
+
+                // All mode with the two gram controls: the first curve control follows the first
+                // gram control, on pages 2 and 3.
+                Mode(form, PRINTMODE_E.MODE_All);
+                Assert.Equal(2, Field<List<CMultiPrintGramCtrl>>(form, "m_printGramCtrlList").Count);
+                Assert.True(Bodies(form, 4)[3]);
+            }
+        }
+
+        [Fact]
+        public void SaveAsRunsOnTheUiThreadAndReportsAFailure()
+        {
+            int id;
+            CEdfLogic logic = Patient(35, out id);
+            using (CPreViewPrintForm form = Report(logic, id, logic.TotalUsedDate(), new List<CURVEVIEW_E>(), Enum.GetValues(typeof(GRAMVIEW_E)).Cast<GRAMVIEW_E>().ToList()))
+            {
+                // The export shows, sizes and draws the two gram controls, and closes the wait
+                // form, all on the UI thread; the clinic's file is read from the program's folder
+                // also when a file dialog has changed the current one.
+                List<int> threads = new List<int>();
+                foreach (CMultiPrintGramCtrl gram in Field<List<CMultiPrintGramCtrl>>(form, "m_printGramCtrlList"))
+                {
+                    gram.VisibleChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+                }
+                Field<CWaitingForm>(form, "m_waitForm").FormClosing += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+                string file = Path.Combine(m_data, "report.pdf");
+                string cwd = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = m_data;
+                try
+                {
+                    Assert.Equal(DmLanguage.LoadString("savesuccess") + file, SaveAs(form, file));
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = cwd;
+                }
+                Assert.NotEmpty(threads);
+                Assert.All(threads, t => Assert.Equal(Thread.CurrentThread.ManagedThreadId, t));
+                Assert.Equal(4, PdfReader.Open(file, PdfDocumentOpenMode.Import).PageCount);
+
+                // A folder that is gone ends in the failure message, and the next print starts at
+                // page 0.
+                Assert.Equal(DmLanguage.LoadString("savefail"), SaveAs(form, Path.Combine(m_data, "gone", "report.pdf")));
+                Assert.Equal(0, Field<int>(form, "m_curPage"));
+            }
         }
 
         [Fact]
