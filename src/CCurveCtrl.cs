@@ -65,12 +65,14 @@ namespace Dravevex
             minPen.DashStyle = DashStyle.Dash;
             float y = (m_maxV - m_minPres) * m_interV + 5;
             g.DrawLine(minPen, 0, y, Width, y);
+            minPen.Dispose();
             if (m_mode != APMODE_E.CPAP)
             {
                 Pen maxPen = new Pen(LeftScaleCtl.getMaxPresColor(), 2);
                 maxPen.DashStyle = DashStyle.Dash;
                 y = (m_maxV - m_maxPres) * m_interV + 5;
                 g.DrawLine(maxPen, 0, y, Width, y);
+                maxPen.Dispose();
             }
         }
 
@@ -92,6 +94,7 @@ namespace Dravevex
                     g.FillRectangle(Brushes.Blue, points[0].X - 1, points[0].Y - 1, 2, 2);
                 }
             }
+            pen.Dispose();
         }
 
         public virtual void UpdateWnd() { Invalidate(true); }

@@ -92,12 +92,14 @@ namespace Dravevex
         private void PaintLine(Graphics graph)
         {
             Pen pen = new Pen(Color.LightGray, 1);
-            float count = (m_maxV - m_minV) / m_scapeV;
-            float inter = (m_gramH - 10) / count;
+            // A zero step gives no interval and a spacing of 0: one line.
+            float count = CPubLib.IsZero(m_scapeV) ? 0 : (m_maxV - m_minV) / m_scapeV;
+            float inter = CPubLib.IsZero(count) ? 0 : (m_gramH - 10) / count;
             for (int i = 0; i < count + 1; i++)
             {
                 graph.DrawLine(pen, 0, i * inter + 5, this.Width, i * inter + 5);
             }
+            pen.Dispose();
             m_interV = (m_gramH - 10) / (m_maxV - m_minV);
             m_baseY = count * inter + 5;
         }
@@ -141,6 +143,7 @@ namespace Dravevex
                     monthRight = left + graph.MeasureString(str, font).Width + 4;
                 }
             }
+            pen.Dispose();
         }
 
         /// <summary>
@@ -152,7 +155,10 @@ namespace Dravevex
             {
                 top = bottom - 1;
             }
-            graph.DrawLine(new Pen(color, m_penW), x, top, x, bottom);
+            using (Pen pen = new Pen(color, m_penW))
+            {
+                graph.DrawLine(pen, x, top, x, bottom);
+            }
         }
 
         private float GetY(float value)

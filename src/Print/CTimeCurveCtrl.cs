@@ -116,7 +116,7 @@ namespace Dravevex.Print
             float maxVal = 0;
             try
             {
-                maxVal = (m_maxV - m_minV) / m_scapeV;
+                maxVal = CPubLib.IsZero(m_scapeV) ? 0 : (m_maxV - m_minV) / m_scapeV;
             }
             catch(Exception e)
             {
