@@ -114,6 +114,14 @@ namespace Dravevex.Tests
         }
 
         /// <summary>
+        /// Whether row y of a page holds anything drawn, neither transparent nor white.
+        /// </summary>
+        static bool Inked(Bitmap page, int y)
+        {
+            return Enumerable.Range(0, page.Width).Any(x => page.GetPixel(x, y).A > 0 && page.GetPixel(x, y).ToArgb() != Color.White.ToArgb());
+        }
+
+        /// <summary>
         /// Renders the first so many pages in order from the first control, as saveToPdf does, and
         /// tells for each whether its body, between the header and footer rules, holds anything.
         /// </summary>
@@ -126,7 +134,7 @@ namespace Dravevex.Tests
                 form.GetType().GetField("m_curPage", Any).SetValue(form, i);
                 using (Bitmap page = (Bitmap)Call(form, "Draw", Graphics.FromImage(new Bitmap(1, 1))))
                 {
-                    bodies.Add(Enumerable.Range(75, 990).Any(y => Enumerable.Range(0, page.Width).Any(x => page.GetPixel(x, y).A > 0 && page.GetPixel(x, y).ToArgb() != Color.White.ToArgb())));
+                    bodies.Add(Enumerable.Range(75, 990).Any(y => Inked(page, y)));
                 }
             }
             form.GetType().GetField("m_curPage", Any).SetValue(form, 0);
@@ -210,7 +218,7 @@ namespace Dravevex.Tests
                     Func<Bitmap, int, int, int> lastBar = (bmp, y0, y1) => Enumerable.Range(0, bmp.Width).Last(x => Enumerable.Range(y0, y1 - y0).Any(y => apnea(bmp.GetPixel(x, y))));
                     int scaled = 20 + lastBar(panel, 0, 585) * 92 / 100;
                     Assert.InRange(lastBar(page, top, top + 585), scaled - 2, scaled + 2);
-                    Assert.DoesNotContain(Enumerable.Range(top + 585, 1065 - top - 585), y => Enumerable.Range(0, page.Width).Any(x => page.GetPixel(x, y).A > 0 && page.GetPixel(x, y).ToArgb() != Color.White.ToArgb()));
+                    Assert.DoesNotContain(Enumerable.Range(top + 585, 1065 - top - 585), y => Inked(page, y));
                 }
                 Assert.True(Field<Button>(form, "buttonNext").Visible);
                 Call(form, "buttonNext_Click", null, EventArgs.Empty);
