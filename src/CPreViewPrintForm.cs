@@ -57,8 +57,8 @@ namespace Dravevex
         private int m_staticHeight = 0;
 
         /// <summary>
-        /// Page y where body content starts, just under the header rule that PrintMode draws at y
-        /// 65. PrintMode also uses it as the logo width.
+        /// Page y where body content starts, just under the header rule that DrawHeaderFooter
+        /// draws at y 65. DrawHeaderFooter also uses it as the logo width.
         /// </summary>
         private const int m_printUp = 75;
         private const int m_printDown = 20;
@@ -214,7 +214,7 @@ namespace Dravevex
             }
 
             // Header and footer go on after the body, so they sit on top of any overlap.
-            PrintMode(graph, bmpList);
+            DrawHeaderFooter(graph, bmpList);
 
             g.DrawImage(bmp, new Point(0, 0));
             graph.Dispose();
@@ -292,7 +292,7 @@ namespace Dravevex
                 // leaving 10. Page 2 draws y 1525, leaving 5. Page 3 hits the equal-to-five
                 // branch, draws from y 2500 and clears m_leftBmp.
                 Bitmap panelBmp = null;
-                if (m_leftBmp > 0 && m_leftBmp < 5)
+                if (m_leftBmp > 0 && m_leftBmp < m_graphCount)
                 {
                     DrawLeftPage(graph, bmpList);
                     DrawNextPage(graph, bmpList);
@@ -347,12 +347,11 @@ namespace Dravevex
                     // Only the curve section below m_CurveH is counted. For a 3475-pixel bitmap,
                     // 1170 / 195 gives 6 bands: 5 are drawn from y 2305 and 1 is left for the next
                     // page.
-                    int jh = (height - m_CurveH);
-                    curveCount = jh / m_grahpH;
+                    curveCount = (height - m_CurveH) / m_grahpH;
                     if (curveCount > m_graphCount)
                     {
                         m_leftBmp = curveCount - m_graphCount;
-                        curveCount = 5;
+                        curveCount = m_graphCount;
                         DrawBand(graph, panelBmp, new Rectangle(m_leftDis, m_printUp,
                                                     width * 92 / 100, curveCount * m_printGrahpH),
                                                     0, m_CurveH, width, curveCount * m_grahpH - 2, GraphicsUnit.Pixel, m_ImgAtt);
@@ -366,14 +365,14 @@ namespace Dravevex
                         DrawNextPageAll(graph, bmpList);
                     }
                 }
-                else if (m_leftBmp > 0 && m_leftBmp < 5)
+                else if (m_leftBmp > 0 && m_leftBmp < m_graphCount)
                 {
                     // Between one and four bands remain, so they share this page with the start of
                     // the next control.
                     DrawLeftPageAll(graph, bmpList);
                     DrawNextPageAll(graph, bmpList);
                 }
-                else if (m_leftBmp == 5)
+                else if (m_leftBmp == m_graphCount)
                 {
                     // Exactly five remain; they fill the page, and the next page starts a fresh
                     // control.
@@ -412,9 +411,7 @@ namespace Dravevex
         {
             Bitmap panelBmp = PanleBmp.GetBitmap(panelData);
             bmpList.Add(panelBmp);
-            int width = panelBmp.Width;
             int height = panelBmp.Height;
-            int diff = height - m_CurveH;
             DrawBand(graph, panelBmp, new Rectangle(m_leftDis, m_printUp, (int)(m_ratio * panelBmp.Width) * 92 / 100,
                                                     m_leftBmp * m_printGrahpH), 0, height - m_leftBmp * m_grahpH - 15,
                                                     panelBmp.Width, (m_leftBmp) * m_grahpH, GraphicsUnit.Pixel, m_ImgAtt);
@@ -511,7 +508,7 @@ namespace Dravevex
 
                 // m_printGrahpH is set only here. The destination band height is therefore 195
                 // after any non-All print has started.
-                m_printGrahpH = (int)(m_ratio * 195);
+                m_printGrahpH = (int)(m_ratio * m_grahpH);
                 if (m_printMode == PRINTMODE_E.MODE_STATICS)
                 {
                     // Statistics mode prints its panel whole and unscaled. It has one page and one
@@ -546,10 +543,10 @@ namespace Dravevex
                     // Outside All mode no section offset applies, so the whole bitmap is counted
                     // in bands.
                     curveCount = height / m_grahpH;
-                    if (curveCount > 5)
+                    if (curveCount > m_graphCount)
                     {
-                        m_leftBmp = curveCount - 5;
-                        curveCount = 5;
+                        m_leftBmp = curveCount - m_graphCount;
+                        curveCount = m_graphCount;
                         DrawBand(graph, panelBmp, new Rectangle(m_leftDis, m_printUp,
                                                     width * 92 / 100, curveCount * m_printGrahpH),
                                                     0, 0, width, curveCount * m_grahpH, GraphicsUnit.Pixel, m_ImgAtt);
@@ -563,12 +560,12 @@ namespace Dravevex
                         DrawNextPage(graph, bmpList);
                     }
                 }
-                else if (m_leftBmp > 0 && m_leftBmp < 5)
+                else if (m_leftBmp > 0 && m_leftBmp < m_graphCount)
                 {
                     DrawLeftPage(graph, bmpList);
                     DrawNextPage(graph, bmpList);
                 }
-                else if (m_leftBmp == 5)
+                else if (m_leftBmp == m_graphCount)
                 {
                     DrawLeftPage(graph, bmpList);
                     m_leftBmp = 0;
@@ -579,7 +576,7 @@ namespace Dravevex
                     // leaves 6. Page 2 draws from (3 + 5) * 195 = 1560 and leaves 1. Page 3 draws
                     // that last band bottom-anchored, then starts the next control.
                     int leftBmp = m_leftBmp;
-                    m_leftBmp = 5;
+                    m_leftBmp = m_graphCount;
                     int x = 0;
                     int y1 = 0;
                     int imgW = 0;
@@ -589,7 +586,7 @@ namespace Dravevex
                     if (m_printMode == PRINTMODE_E.MODE_All)
                     {
                         x = 0;
-                        y1 = (1 + (m_curPage - 1) * 5) * m_grahpH + 355;
+                        y1 = (1 + (m_curPage - 1) * m_graphCount) * m_grahpH + 355;
                         imgW = panelBmp.Width;
                         imgH = m_leftBmp * m_grahpH;
                     }
@@ -607,7 +604,7 @@ namespace Dravevex
                                                         m_leftBmp * m_printGrahpH), x, y1, imgW, imgH, GraphicsUnit.Pixel, m_ImgAtt);
 
                     // The remainder drops by the five bands just drawn.
-                    m_leftBmp = leftBmp - 5;
+                    m_leftBmp = leftBmp - m_graphCount;
                 }
             }
         }
@@ -627,7 +624,7 @@ namespace Dravevex
             {
                 DrawBand(graph, panelBmp, new Rectangle(m_leftDis, m_printUp, (int)(m_ratio * panelBmp.Width) * 92 / 100,
                                              m_leftBmp * m_printGrahpH),
-                                             0, (1 + (m_curPage - 1) * 5) * m_grahpH + 355,
+                                             0, (1 + (m_curPage - 1) * m_graphCount) * m_grahpH + 355,
                                              panelBmp.Width, (m_leftBmp) * m_grahpH, GraphicsUnit.Pixel, m_ImgAtt);
             }
             else
@@ -851,13 +848,13 @@ namespace Dravevex
 
             // Curves per control: 4 or 5 are kept, any other count becomes 6. With 9 bands and 6
             // per control, 9 / 6 = 1 with remainder 3 gives 2 controls.
-            int num = m_curveList.Count;
-            if (num != 4 && num != 5)
+            int bandsPerCtrl = m_curveList.Count;
+            if (bandsPerCtrl != 4 && bandsPerCtrl != 5)
             {
-                num = 6;
+                bandsPerCtrl = 6;
             }
-            m_printCtrlCount = count / num;
-            if (count % num != 0)
+            m_printCtrlCount = count / bandsPerCtrl;
+            if (count % bandsPerCtrl != 0)
             {
                 m_printCtrlCount++;
             }
@@ -871,8 +868,8 @@ namespace Dravevex
                 m_waitForm.ShowDialog();
                 // Once the worker is done, each control is placed at the panel origin, sized 788 x
                 // 1170 (6 bands), and added to panelData on the UI thread.
-                int num2 = m_printCurveCtrlList.Count;
-                for (int i = 0; i < num2; i++)
+                int ctrlCount = m_printCurveCtrlList.Count;
+                for (int i = 0; i < ctrlCount; i++)
                 {
                     m_printCurveCtrlList[i].Location = new Point(0, 0);
                     m_printCurveCtrlList[i].Size = new Size(788, 1170);
@@ -926,11 +923,11 @@ namespace Dravevex
             {
                 m_pageCount++;
             }
-            int num = m_gramList.Count;
+            int bandsPerCtrl = m_gramList.Count;
             // Controls hold one band per gram, so 10 bands over 4 grams is 2 remainder 2, which
             // becomes 3 controls.
-            m_printCtrlCount = dateTotal / num;
-            if (dateTotal % num != 0)
+            m_printCtrlCount = dateTotal / bandsPerCtrl;
+            if (dateTotal % bandsPerCtrl != 0)
             {
                 m_printCtrlCount++;
             }
@@ -941,8 +938,8 @@ namespace Dravevex
                 th.Start();
                 Console.WriteLine("show now!");
                 m_waitForm.ShowDialog();
-                int num2 = m_printGramCtrlList.Count;
-                for (int i = 0; i < num2; i++)
+                int ctrlCount = m_printGramCtrlList.Count;
+                for (int i = 0; i < ctrlCount; i++)
                 {
                     m_printGramCtrlList[i].Location = new Point(0, 0);
                     // Gram controls are 1950 pixels tall, which is 10 bands.
@@ -998,9 +995,9 @@ namespace Dravevex
                 dateTotal = m_dateDic.Count * m_gramList.Count;
             }
 
-            int num = m_gramList.Count;
-            m_printCtrlCount = dateTotal / num;
-            if (dateTotal % num != 0)
+            int bandsPerCtrl = m_gramList.Count;
+            m_printCtrlCount = dateTotal / bandsPerCtrl;
+            if (dateTotal % bandsPerCtrl != 0)
             {
                 m_printCtrlCount++;
             }
@@ -1028,15 +1025,15 @@ namespace Dravevex
             m_printCurveCtrlList.Clear();
             m_printCtrlIndex = 0;
             int count = theDateList.Count * m_curveList.Count;
-            num = m_curveList.Count;
-            if (num != 4 && num != 5)
+            bandsPerCtrl = m_curveList.Count;
+            if (bandsPerCtrl != 4 && bandsPerCtrl != 5)
             {
-                num = 6;
+                bandsPerCtrl = 6;
             }
             // m_printCtrlCount is overwritten with the curve control count, so the pager and
             // printing in this mode step through curve controls.
-            m_printCtrlCount = count / num;
-            if (count % num != 0)
+            m_printCtrlCount = count / bandsPerCtrl;
+            if (count % bandsPerCtrl != 0)
             {
                 m_printCtrlCount++;
             }
@@ -1479,8 +1476,7 @@ namespace Dravevex
             PrintDialog pd = new PrintDialog();
             pd.Document = printDocument1;
             pd.Document.DocumentName = GetPrintTitle();
-            DialogResult result = pd.ShowDialog();
-            if (result == DialogResult.OK)
+            if (pd.ShowDialog() == DialogResult.OK)
             {
                 int temp = m_printCtrlIndex;
                 m_printCtrlIndex = 0;
@@ -1501,8 +1497,7 @@ namespace Dravevex
         }
         private string GetPrintTitle()
         {
-            string title = string.Format("{0}-{1}", this.Text, comboBoxMode.Text);
-            return title;
+            return string.Format("{0}-{1}", this.Text, comboBoxMode.Text);
         }
 
         private void buttonSaveAs_Click(object sender, EventArgs e)
@@ -1693,8 +1688,8 @@ namespace Dravevex
         }
 
         /// <summary>
-        /// The clinic settings are reread from file on every page by PrintMode, so changes made
-        /// here apply to the next print.
+        /// The clinic settings are reread from file on every page by DrawHeaderFooter, so changes
+        /// made here apply to the next print.
         /// </summary>
         private void buttonHospiSetting_Click(object sender, EventArgs e)
         {
@@ -2477,19 +2472,19 @@ namespace Dravevex
         /// </summary>
         private void GetHospiImage()
         {
-            System.IO.DirectoryInfo directoryInfoCon = new DirectoryInfo(filePath);
-            FileInfo[] fileArrayCon = directoryInfoCon.GetFiles();
+            System.IO.DirectoryInfo dirInfo = new DirectoryInfo(filePath);
+            FileInfo[] files = dirInfo.GetFiles();
 
-            if (fileArrayCon.Length != 1)
+            if (files.Length != 1)
             {
                 return;
             }
 
-            string getImageNameCon = fileArrayCon[0].Name;
+            string fileName = files[0].Name;
 
             // The extension is the last four characters of the file name, matched case-sensitively
             // below.
-            string imageType = getImageNameCon.Substring(getImageNameCon.Length - 4, 4);
+            string imageType = fileName.Substring(fileName.Length - 4, 4);
 
             switch (imageType)
             {
@@ -2525,10 +2520,10 @@ namespace Dravevex
 
             XmlElement root = xml.DocumentElement;
 
-            XmlNodeList nodelist4 = root.GetElementsByTagName("Information");
+            XmlNodeList infoNodeList = root.GetElementsByTagName("Information");
 
             // If several Information elements exist, the last one's attributes win.
-            foreach (XmlNode node in nodelist4)
+            foreach (XmlNode node in infoNodeList)
             {
                 hospitalName = ((XmlElement)node).GetAttribute("HospitalName");
                 hospitalAdress = ((XmlElement)node).GetAttribute("HospitalAdress");
@@ -2541,12 +2536,11 @@ namespace Dravevex
         /// </summary>
         /// <param name="graph"></param>
         /// <param name="bmpList"></param>
-        private void PrintMode(Graphics graph, List<Bitmap> bmpList)
+        private void DrawHeaderFooter(Graphics graph, List<Bitmap> bmpList)
         {
-            // The fonts are 15, 12 and 9 point Arial, and the pen draws the 3-pixel header and
-            // footer rules.
+            // The fonts are 12 and 9 point Arial, and the pen draws the 3-pixel header and footer
+            // rules.
             string fontHead = "Arial";
-            Font fontBinFen = new Font(fontHead, 15, FontStyle.Regular, GraphicsUnit.Point, 0);
             Font fontNew = new Font(fontHead, 12, FontStyle.Regular, GraphicsUnit.Point, 0);
             Font f = new Font(fontHead, 9, FontStyle.Regular, GraphicsUnit.Point, 0);
             Pen pen = new Pen(Color.Black, 3);
@@ -2554,8 +2548,8 @@ namespace Dravevex
             CMyDate theDate = new CMyDate((short)m_printDt.Year, (byte)m_printDt.Month, (byte)m_printDt.Day);
             // Converts the time captured on page 0 into the date and time types the CPubLib
             // formatters take.
-            CMyTime theTime = new CMyTime((byte)m_printDt.Hour, (byte)m_printDt.Minute,
-                                 (byte)m_printDt.Second, (short)m_printDt.Millisecond);
+            CMyTime theTime = new CMyTime(m_printDt.Hour, m_printDt.Minute,
+                                 m_printDt.Second, m_printDt.Millisecond);
             string str = DmLanguage.LoadString("printtime")
                         + CPubLib.getStrByDate(theDate, true)
                         + "," + CPubLib.getStrByTime(theTime);
@@ -2567,12 +2561,10 @@ namespace Dravevex
             //read hopitalName and hopitalAdress from xml
             ReadXml();
             //add hopitalname and hopitalAdress
-            string str2 = hospitalName;
             // The clinic name and address sit to the right of the logo area at the top left.
-            graph.DrawString(str2,fontNew, Brushes.Black, new PointF(80, 15));//hospitalName
+            graph.DrawString(hospitalName,fontNew, Brushes.Black, new PointF(80, 15));
             //add hospitalAdress
-            str2 = hospitalAdress;
-            graph.DrawString(str2,f, Brushes.Black, new PointF(83, 35));
+            graph.DrawString(hospitalAdress,f, Brushes.Black, new PointF(83, 35));
 
             //下分割线
             graph.DrawLine(pen, m_leftDis, 65, m_pageW + m_leftDis, 65);
@@ -2592,7 +2584,6 @@ namespace Dravevex
             graph.DrawString(str, fontNew, Brushes.Black, new PointF(m_pageW + m_leftDis - 60, 1070));
 
             graph.DrawLine(pen, m_leftDis, 1070, m_pageW + m_leftDis, 1070);
-            fontBinFen.Dispose();
             fontNew.Dispose();
             f.Dispose();
             pen.Dispose();
@@ -2607,14 +2598,14 @@ namespace Dravevex
             {
                 return;
             }
-            string imageName2 = Path.Combine(CPubLib.GetBaseDirectory(), "HospiImage", imageName);
-            if (File.Exists(imageName2))
+            string imagePath = Path.Combine(CPubLib.GetBaseDirectory(), "HospiImage", imageName);
+            if (File.Exists(imagePath))
             {
                 try
                 {
                     // The logo is scaled to 75 x 58 pixels, with m_printUp serving as the width,
                     // so it fits above the rule at y 65.
-                    Image img = Image.FromFile(imageName2);
+                    Image img = Image.FromFile(imagePath);
                     Bitmap bmp = new Bitmap(img, m_printUp, 58);
                     img.Dispose();
 
