@@ -336,12 +336,12 @@ namespace Dravevex
             }
             //end
             {
-                CUsageSec start = usageList[count - 1];
+                CUsageSec last = usageList[count - 1];
                 // The section's time of day is placed on the report date, so AddSeconds can roll
                 // past midnight; only Hour is read afterwards.
-                DateTime startTime = new DateTime(date.Year, date.Month, date.Day, start.BeginTime.Hour,
-                    start.BeginTime.Minute, start.BeginTime.Second);
-                DateTime endTime = startTime.AddSeconds(start.UsedSec);
+                DateTime startTime = new DateTime(date.Year, date.Month, date.Day, last.BeginTime.Hour,
+                    last.BeginTime.Minute, last.BeginTime.Second);
+                DateTime endTime = startTime.AddSeconds(last.UsedSec);
 
                 endH = endTime.Hour;
                 // Rounds up when the end is not exactly on the hour. A section from 05:20 lasting
@@ -361,7 +361,7 @@ namespace Dravevex
                 // least half of CPubLib.OneDayS().
                 if (beginH == 12 && endH == 12)
                 {
-                    if ((start.BeginTime.Hour < 12) || (start.UsedSec >= (CPubLib.OneDayS() / 2)))
+                    if ((last.BeginTime.Hour < 12) || (last.UsedSec >= (CPubLib.OneDayS() / 2)))
                     {
                         cross = true;
                     }
@@ -473,8 +473,7 @@ namespace Dravevex
                 cTimeCurveCtrl.Height = cTimeCurveCtrlTheraPres.Height;
             }
 
-            bool contain = m_curveList.Contains(view);
-            if (contain)
+            if (m_curveList.Contains(view))
             {
                 leftScaleCtl.Show();
                 cTimeCurveCtrl.Show();

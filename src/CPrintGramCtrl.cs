@@ -203,9 +203,9 @@ namespace Dravevex
 
             // Each map is computed once over the whole dateList, not per date, and passed to its
             // bar chart unchanged.
-            Dictionary<int, CPresPercent> dic1 = logic.GetPresPercent(dateList, PRESTYPE_E.TOTAL_PERCENT);
-            Dictionary<int, CPresPercent> dic2 = logic.GetPresPercent(dateList, PRESTYPE_E.INSP_PERCENT);
-            Dictionary<int, CPresPercent> dic3 = logic.GetPresPercent(dateList, PRESTYPE_E.EXP_PERCENT);
+            Dictionary<int, CPresPercent> theraPresPer = logic.GetPresPercent(dateList, PRESTYPE_E.TOTAL_PERCENT);
+            Dictionary<int, CPresPercent> inspPresPer = logic.GetPresPercent(dateList, PRESTYPE_E.INSP_PERCENT);
+            Dictionary<int, CPresPercent> expPresPer = logic.GetPresPercent(dateList, PRESTYPE_E.EXP_PERCENT);
             foreach (CMyDate date in totalDateList)
             {
                 // A one-element list makes GetUsageData and GetParamData return values for this
@@ -281,9 +281,9 @@ namespace Dravevex
             cDateGramCtrlUsage.setDateList(totalDateList);
             cDateGramCtrlUsage.setData(infoList);
 
-            cPresTimeCtrlTheraTime.setPresPer(dic1);
-            cPresTimeCtrlInspTime.setPresPer(dic2);
-            cPresTimeCtrlExpTime.setPresPer(dic3);
+            cPresTimeCtrlTheraTime.setPresPer(theraPresPer);
+            cPresTimeCtrlInspTime.setPresPer(inspPresPer);
+            cPresTimeCtrlExpTime.setPresPer(expPresPer);
 
             cDateGramCtrlInsp.setDateList(totalDateList);
             cDateGramCtrlInsp.setPresList(inspList);
@@ -299,20 +299,20 @@ namespace Dravevex
         /// </summary>
         public void setSize()
         {
-            int x = this.Size.Width;
-            cDateGramCtrlTotalUsage.Width = x - leftScaleCtlTotalUsage.Right - 5;
-            cDateGramCtrlAhi.Width = x - leftScaleCtlAhi.Right - 5;
-            cDateGramCtrlPres.Width = x - leftScaleCtlPres.Right - 5;
-            cDateGramCtrlLeak.Width = x - leftScaleCtlLeak.Right - 5;
+            int w = this.Size.Width;
+            cDateGramCtrlTotalUsage.Width = w - leftScaleCtlTotalUsage.Right - 5;
+            cDateGramCtrlAhi.Width = w - leftScaleCtlAhi.Right - 5;
+            cDateGramCtrlPres.Width = w - leftScaleCtlPres.Right - 5;
+            cDateGramCtrlLeak.Width = w - leftScaleCtlLeak.Right - 5;
             // The nightly usage chart is sized against its time-range control rather than a left
             // scale.
-            cDateGramCtrlUsage.Width = x - cTimeRangeCtrlUsage.Right - 5;
+            cDateGramCtrlUsage.Width = w - cTimeRangeCtrlUsage.Right - 5;
 
-            cPresTimeCtrlTheraTime.Width = x - leftScaleCtlTheraTime.Right - 5;
-            cDateGramCtrlInsp.Width = x - leftScaleCtlInsp.Right - 5;
-            cDateGramCtrlExp.Width = x - leftScaleCtlExp.Right - 5;
-            cPresTimeCtrlInspTime.Width = x - leftScaleCtlInspTime.Right - 5;
-            cPresTimeCtrlExpTime.Width = x - leftScaleCtlExpTime.Right - 5;
+            cPresTimeCtrlTheraTime.Width = w - leftScaleCtlTheraTime.Right - 5;
+            cDateGramCtrlInsp.Width = w - leftScaleCtlInsp.Right - 5;
+            cDateGramCtrlExp.Width = w - leftScaleCtlExp.Right - 5;
+            cPresTimeCtrlInspTime.Width = w - leftScaleCtlInspTime.Right - 5;
+            cPresTimeCtrlExpTime.Width = w - leftScaleCtlExpTime.Right - 5;
         }
         /// <summary>
         /// The call order below fixes the printed order: the three bar rows first, then usage,
@@ -358,8 +358,7 @@ namespace Dravevex
             GRAMVIEW_E view, ref int count)
         {
             int height = m_ctrlH * count;
-            bool bo = m_gramList.Contains(view);
-            if (bo)
+            if (m_gramList.Contains(view))
             {
                 cTimeRangeCtrl.Show();
                 cDateGramCtrl.Show();
@@ -381,8 +380,7 @@ namespace Dravevex
             GRAMVIEW_E view, ref int count)
         {
             int height = m_ctrlH * count;
-            bool bo = m_gramList.Contains(view);
-            if (bo)
+            if (m_gramList.Contains(view))
             {
                 leftScaleCtl.Show();
                 cDateGramCtrl.Show();
@@ -403,8 +401,7 @@ namespace Dravevex
             GRAMVIEW_E view, ref int count)
         {
             int height = m_ctrlH * count;
-            bool bo = m_gramList.Contains(view);
-            if (bo)
+            if (m_gramList.Contains(view))
             {
                 leftScaleCtl.Show();
                 cPresTimeCtrl.Show();

@@ -113,10 +113,10 @@ namespace Dravevex.Print
         private void PaintLine(Graphics graph)
         {
             Pen pen = new Pen(Color.LightGray, 1);
-            float maxVal = 0;
+            float count = 0;
             try
             {
-                maxVal = CPubLib.IsZero(m_scapeV) ? 0 : (m_maxV - m_minV) / m_scapeV;
+                count = CPubLib.IsZero(m_scapeV) ? 0 : (m_maxV - m_minV) / m_scapeV;
             }
             catch(Exception e)
             {
@@ -124,11 +124,11 @@ namespace Dravevex.Print
             }
             float y = 0;
             // With no positive step count the spacing stays 0 and only the top line is drawn.
-            if (maxVal > 0)
+            if (count > 0)
             {
-                y = (panelTime.Height - 45) / (maxVal);
+                y = (panelTime.Height - 45) / (count);
             }
-            for (int i = 0; i < maxVal+1; i++)
+            for (int i = 0; i < count+1; i++)
             {
                 graph.DrawLine(pen, new PointF(0, i * y + 5), new PointF(Width, i * y + 5));
             }//横线 
@@ -448,9 +448,9 @@ namespace Dravevex.Print
             PointF pot2;
             pot2 = new PointF();
             // A single hour is treated as two so the divisor below is never zero.
-            if(nCount < 2)
+            if(nCount < m_hourViewMin)
             {
-                nCount = 2;
+                nCount = m_hourViewMin;
             }
             try
             {
@@ -493,7 +493,7 @@ namespace Dravevex.Print
         }
         /// <summary>
         /// Maps values onto the hour axis, with the first hour as time zero and the last hour at
-        /// the right edge. For hours 22, 23 and 0, totalS is 2 * 3600 * 1000 = 7200000, so a sample
+        /// the right edge. For hours 22, 23 and 0, totalMs is 2 * 3600 * 1000 = 7200000, so a sample
         /// whose offset from 22:00 is 3600000 ms lands in the middle of the panel.
         /// </summary>
         private void PaintCurve(Graphics graph, List<CEdfValueT> edfList)
@@ -504,11 +504,11 @@ namespace Dravevex.Print
             }
             Dictionary<int, List<PointF>> lineList = new Dictionary<int,List<PointF>>();
             int start = m_hourList[0] * 3600;
-            int totalS = (m_hourList.Count - 1) * 3600*1000;
+            int totalMs = (m_hourList.Count - 1) * 3600*1000;
             float scale = 0;
             try
             {
-                scale = (float)panelTime.Width / totalS;
+                scale = (float)panelTime.Width / totalMs;
             }
             catch(Exception e)
             {
