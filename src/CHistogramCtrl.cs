@@ -65,24 +65,24 @@ namespace Dravevex
         private void PaintLine(System.Drawing.Graphics graph)
         {
             System.Drawing.Pen pen1 = new System.Drawing.Pen(System.Drawing.Color.LightGray, 1F);
-            float scapeV = 0;
+            float scalecount = 0;
             try
             {
-                scapeV = CPubLib.IsZero(m_scapeV) ? 0 : (m_maxV - m_minV) / m_scapeV;
+                scalecount = CPubLib.IsZero(m_scapeV) ? 0 : (m_maxV - m_minV) / m_scapeV;
             }
             catch (Exception e)
             {
                 CPubLib.ExceptionLog(e);
             }
 
-            float i;
+            float vStep;
             // Pixel gap between grid lines: the usable height (panel less both margins) split into
-            // scapeV intervals; 0 for none, as for a zero step.
-            i = CPubLib.IsZero(scapeV) ? 0 : (this.panelGram.Height - 10) / scapeV;
-            for (int index = 0; index < (scapeV + 1); index++)
+            // scalecount intervals; 0 for none, as for a zero step.
+            vStep = CPubLib.IsZero(scalecount) ? 0 : (this.panelGram.Height - 10) / scalecount;
+            for (int index = 0; index < (scalecount + 1); index++)
             {
-                graph.DrawLine(pen1, new System.Drawing.PointF(0F, (index * i) + 5),
-                    new System.Drawing.PointF((float)this.Width, (index * i) + 5));
+                graph.DrawLine(pen1, new System.Drawing.PointF(0F, (index * vStep) + 5),
+                    new System.Drawing.PointF(this.Width, (index * vStep) + 5));
             }
             pen1.Dispose();
             try
@@ -96,7 +96,7 @@ namespace Dravevex
                 CPubLib.ExceptionLog(e);
             }
             // Bottom grid line, where every bar ends.
-            this.m_baseY = scapeV * i + 5;
+            this.m_baseY = scalecount * vStep + 5;
         }
         private void PaintRect(System.Drawing.Graphics graph)
         {
@@ -133,7 +133,7 @@ namespace Dravevex
                 {
                     aa.Y = m_baseY - 1;
                 }
-                System.Drawing.Pen pen1 = new System.Drawing.Pen(System.Drawing.Color.FromArgb(204, 73, 100), (float)m_penW);
+                System.Drawing.Pen pen1 = new System.Drawing.Pen(System.Drawing.Color.FromArgb(204, 73, 100), m_penW);
                 CRectTip tip1 = new CRectTip();
                 // The hover strip spans the whole control height and the bar's pen width, centred
                 // on the day.
@@ -170,8 +170,8 @@ namespace Dravevex
                 {
                     aa.Y = m_baseY - 1;
                 }
-                System.Drawing.Pen pen = new System.Drawing.Pen(LeftScaleCtl.getAiColor(), (float)m_penW);
-                System.Drawing.Pen pen1 = new System.Drawing.Pen(LeftScaleCtl.getAhiColor(), (float)m_penW);
+                System.Drawing.Pen pen = new System.Drawing.Pen(LeftScaleCtl.getAiColor(), m_penW);
+                System.Drawing.Pen pen1 = new System.Drawing.Pen(LeftScaleCtl.getAhiColor(), m_penW);
                 CRectTip tip1 = new CRectTip();
                 tip1.MyRect = new RectangleF(aa.X - (m_penW / 2), 0, m_penW, this.Height);
                 tip1.Text = string.Format("{0:f2}\n{1:f2}", view.AhiData.Ahi, view.AhiData.Ai);
@@ -213,9 +213,9 @@ namespace Dravevex
                 {
                     aa.Y = m_baseY - 1;
                 }
-                System.Drawing.Pen pen = new System.Drawing.Pen(LeftScaleCtl.getMedColor(), (float)m_penW);
-                System.Drawing.Pen pen1 = new System.Drawing.Pen(LeftScaleCtl.getNfColor(), (float)m_penW);
-                System.Drawing.Pen pen2 = new System.Drawing.Pen(LeftScaleCtl.getMaxColor(), (float)m_penW);              
+                System.Drawing.Pen pen = new System.Drawing.Pen(LeftScaleCtl.getMedColor(), m_penW);
+                System.Drawing.Pen pen1 = new System.Drawing.Pen(LeftScaleCtl.getNfColor(), m_penW);
+                System.Drawing.Pen pen2 = new System.Drawing.Pen(LeftScaleCtl.getMaxColor(), m_penW);              
                 CRectTip tip1 = new CRectTip();
                 tip1.MyRect = new RectangleF(aa.X - (m_penW / 2), 0, m_penW, this.Height);
                 tip1.Text = string.Format("{0:f2}\n{1:f2}\n{2:f2}", view.ParamData.Maximum, view.ParamData.NineFive, view.ParamData.Median);

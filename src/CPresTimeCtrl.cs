@@ -145,7 +145,7 @@ namespace Dravevex
             for (int index = 0; index < (scape + 1); index++)
             {
                 graph.DrawLine(pen1, new System.Drawing.PointF(0F, (index * vStep) + 5),
-                    new System.Drawing.PointF((float)this.Width, (index * vStep) + 5));
+                    new System.Drawing.PointF(this.Width, (index * vStep) + 5));
             }
             pen1.Dispose();
             m_baseY = this.panelPres.Height - 20;
@@ -204,13 +204,13 @@ namespace Dravevex
         {
             // Cleared on each paint so the hover strips match the bars just drawn.
             m_valueRList.Clear();
-            System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(235, 164, 72), (float)m_penW);
+            System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(235, 164, 72), m_penW);
             float vStep = 0;
             
             try
             {
                 // Pixels per percentage point, from the 5 px top margin down to the axis.
-                vStep = (float)(this.m_baseY - 5) / (m_maxV - m_minV);
+                vStep = (this.m_baseY - 5) / (m_maxV - m_minV);
             }
             catch (Exception e)
             {

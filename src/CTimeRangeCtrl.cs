@@ -43,11 +43,11 @@ namespace Dravevex
 			Pen pen = new Pen(Color.Black, 0.5f);
 			Font font = DmFont.defaultFont_8F;
 
-			PointF txtPoint = new PointF();
+			PointF tickPoint = new PointF();
 			float hourNum = 0;
 			try
 			{
-				hourNum = (float)m_hourMax / m_scapeV;
+				hourNum = m_hourMax / m_scapeV;
 			}
 			catch (Exception ex)
 			{
@@ -58,7 +58,7 @@ namespace Dravevex
 			{
 				// Leaves a 5-pixel margin at the top and bottom; the +5 below offsets every tick
 				// by that margin.
-				intervalHigh = (float)(panelTime.Height - 10) / hourNum;
+				intervalHigh = (panelTime.Height - 10) / hourNum;
 			}
 			catch (Exception ex)
 			{
@@ -70,16 +70,16 @@ namespace Dravevex
 			{
 				pointArr[i].X = panelTime.Width - 1;
 				pointArr[i].Y = i * intervalHigh + 5;
-				txtPoint.X = pointArr[i].X - 5;
-				txtPoint.Y = pointArr[i].Y;
-				graph.DrawLine(pen, txtPoint, pointArr[i]);
+				tickPoint.X = pointArr[i].X - 5;
+				tickPoint.Y = pointArr[i].Y;
+				graph.DrawLine(pen, tickPoint, pointArr[i]);
 				// Labels count back from noon at the top and wrap to 12 + scale × remaining steps
 				// once they go negative. With scale 3 the axis reads 12, 9, 6, 3, 0, 21, 18, 15,
 				// 12 from top to bottom.
-				float key = (float)12 - i * m_scapeV;
+				float key = 12 - i * m_scapeV;
 				if (key < 0)
 				{
-					key = (float)12 + m_scapeV * (hourNum - i);
+					key = 12 + m_scapeV * (hourNum - i);
 				}
 				string strKey = key.ToString() + ":00";
 				graph.DrawString(strKey, font, Brushes.Black, new PointF(pointArr[i].X - 40, pointArr[i].Y - 6));

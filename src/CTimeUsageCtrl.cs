@@ -96,7 +96,7 @@ namespace Dravevex
 			float hourNum = 0;
 			try
 			{
-				hourNum = (float)24 / m_scapeV;
+				hourNum = 24 / m_scapeV;
 			}
 			catch (Exception ex)
 			{
@@ -108,7 +108,7 @@ namespace Dravevex
 				// Uses the same height minus pen width and the same 5-pixel offset as PaintPoint,
 				// so grid lines line up with the bars; with the default scale of 3 there are 9
 				// lines.
-				intervalHigh = (float)(panelUsage.Height - m_penW) / hourNum;
+				intervalHigh = (panelUsage.Height - m_penW) / hourNum;
 			}
 			catch (Exception ex)
 			{
@@ -129,7 +129,7 @@ namespace Dravevex
 
 			// Pixels per second over the 86400-second day; for example, a height of 205 gives
 			// 195/86400.
-			float yWidth = (float)(panelUsage.Height - m_penW) / 86400f;
+			float yWidth = (float)(panelUsage.Height - m_penW) / CPubLib.OneDayS();
 			Pen pen = new Pen(Color.FromArgb(53, 106, 139), m_penW);
 			float yHeight = 0;
 
@@ -154,11 +154,11 @@ namespace Dravevex
 					// bottom (129600 − 43200 = 86400 s).
 					if (usage.BeginTime.Hour < 12)
 					{
-						upPoint.Y = (float)(43200 - CPubLib.TimeToSec(usage.BeginTime)) * yWidth + 5;
+						upPoint.Y = (43200 - CPubLib.TimeToSec(usage.BeginTime)) * yWidth + 5;
 					}
 					else
 					{
-						upPoint.Y = (float)(129600 - CPubLib.TimeToSec(usage.BeginTime)) * yWidth + 5;
+						upPoint.Y = (129600 - CPubLib.TimeToSec(usage.BeginTime)) * yWidth + 5;
 					}
 
 					PointF downPoint = new PointF();
@@ -191,7 +191,7 @@ namespace Dravevex
 
 		private string GetTimeTip(CUsageSec usage) { 
 			string tip = string.Empty;
-			CMyTime usedTime = CPubLib.SecToTime((int)usage.UsedSec);
+			CMyTime usedTime = CPubLib.SecToTime(usage.UsedSec);
 			CMyTime endTime = new CMyTime();
 			int tmp = 0;
 			// Adds the duration to the start field by field, carrying seconds into minutes and

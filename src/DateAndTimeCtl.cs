@@ -83,7 +83,7 @@ namespace Dravevex
             int sec = PubLib.CPubLib.TimeToSec(time) - 43200;
             if (sec < 0)
             {
-                sec += 86400;
+                sec += CPubLib.OneDayS();
             }
             return sec;
         }

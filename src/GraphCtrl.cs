@@ -432,8 +432,7 @@ namespace Dravevex
         void setCtrlView(CTimeRangeCtrl cTimeRangeCtrl, CTimeUsageCtrl ctrl, GRAMVIEW_E view, ref int count)
         {
             int pix = (m_ctrlH + 5) * count - panelGraph.VerticalScroll.Value;
-            bool visible = m_gramList.Contains(view);
-            if (visible)
+            if (m_gramList.Contains(view))
             {
                 cTimeRangeCtrl.Show();
                 ctrl.Show();
@@ -453,8 +452,7 @@ namespace Dravevex
         void setCtrlView(LeftScaleCtl leftScaleCtl, CHistogramCtrl ctrl, GRAMVIEW_E view, ref int count)
         {
             int pix = (m_ctrlH + 5) * count - panelGraph.VerticalScroll.Value;
-            bool visible = m_gramList.Contains(view);
-            if (visible)
+            if (m_gramList.Contains(view))
             {
                 leftScaleCtl.Show();
                 ctrl.Show();
@@ -474,8 +472,7 @@ namespace Dravevex
         void setCtrlView(LeftScaleCtl leftScaleCtl, CPresTimeCtrl ctrl, GRAMVIEW_E view, ref int count)
         {
             int pix = (m_ctrlH + 5) * count - panelGraph.VerticalScroll.Value;
-            bool visible = m_gramList.Contains(view);
-            if (visible)
+            if (m_gramList.Contains(view))
             {
                 leftScaleCtl.Show();
                 ctrl.Show();

@@ -140,17 +140,17 @@ namespace Dravevex
 
             // Window length in milliseconds is GetInterS's result times the 12 tick intervals
             // times 1000; endS is the window's end in seconds.
-            int interS = CurveCtrl.GetInterS((VIEWMODE_E)m_viewMode) * 12 * 1000;
+            int totalMs = CurveCtrl.GetInterS(m_viewMode) * 12 * 1000;
             int width = 0;
             int beginS = 0;
             GetTimeScale(ref beginS, ref width);
-            int endS = beginS + interS / 1000;
+            int endS = beginS + totalMs / 1000;
 
             // special deal for evry 12h
-            int bMs = 0;
-            int eMs = 0;
-            int bS = 0;
-            int eS = 0;
+            int start1 = 0;
+            int end1 = 0;
+            int start2 = 0;
+            int end2 = 0;
             bool twelveH = false;
             int diffMs = 0;
             int diffLastMs = 0;
@@ -162,10 +162,10 @@ namespace Dravevex
             if (endS > CPubLib.OneDayS())
             {
                 twelveH = true;
-                bMs = beginS;
-                eMs = CPubLib.OneDayS();
-                bS = 0;
-                eS = endS - CPubLib.OneDayS();
+                start1 = beginS;
+                end1 = CPubLib.OneDayS();
+                start2 = 0;
+                end2 = endS - CPubLib.OneDayS();
             }
 
             foreach (CEdfValueT value in edfList)
@@ -173,7 +173,7 @@ namespace Dravevex
                 if (twelveH)
                 {
                     // special for twelve hour per data and time
-                    if (!CPubLib.IsTimeInRange(value.TimeMs / 1000, bMs, eMs, bS, eS))
+                    if (!CPubLib.IsTimeInRange(value.TimeMs / 1000, start1, end1, start2, end2))
                     {
                         continue;
                     }
@@ -195,11 +195,11 @@ namespace Dravevex
                 }
                 PointF point = new PointF();
                 point.Y = (m_maxV - value.EdfValue) * m_interV + 5f;
-                if (interS > 0)
+                if (totalMs > 0)
                 {
                     // X scales the offset by the last tick's X: with width 900 and a one-hour
                     // window of 3600000 ms, a sample 1800000 ms in lands at X 450.
-                    point.X = (float)diffMs * width / interS;
+                    point.X = (float)diffMs * width / totalMs;
                 }
 
                 // A gap longer than MaxSampleMs opens a new key in curveDic, so each list passed
@@ -245,27 +245,27 @@ namespace Dravevex
         // 绘制波形
         private void DrawGraph(Graphics graph)
         {
-            int interS = CurveCtrl.GetInterS((VIEWMODE_E)m_viewMode) * 12 * 1000;
+            int totalMs = CurveCtrl.GetInterS(m_viewMode) * 12 * 1000;
             int width = 0;
             int beginS = 0;
             GetTimeScale(ref beginS, ref width);
-            int endS = beginS + interS / 1000;
+            int endS = beginS + totalMs / 1000;
 
             // special deal for evry 12h
-            int bMs = 0;
-            int eMs = 0;
-            int bS = 0;
-            int eS = 0;
+            int start1 = 0;
+            int end1 = 0;
+            int start2 = 0;
+            int end2 = 0;
             bool twelveH = false;
             int diffMs = 0;
 
             if (endS > CPubLib.OneDayS())
             {
                 twelveH = true;
-                bMs = beginS;
-                eMs = CPubLib.OneDayS();
-                bS = 0;
-                eS = endS - CPubLib.OneDayS();
+                start1 = beginS;
+                end1 = CPubLib.OneDayS();
+                start2 = 0;
+                end2 = endS - CPubLib.OneDayS();
             }
 
             Font f = DmFont.defaultFont_8F;
@@ -294,7 +294,7 @@ namespace Dravevex
                     if (twelveH)
                     {
                         // special for twelve hour per data and time
-                        if (!CPubLib.IsTimeInRange(value.TimeMs / 1000, bMs, eMs, bS, eS))
+                        if (!CPubLib.IsTimeInRange(value.TimeMs / 1000, start1, end1, start2, end2))
                         {
                             continue;
                         }
@@ -317,9 +317,9 @@ namespace Dravevex
                         point.Y = m_baseY-1;
                     }
                     diffMs = CPubLib.GetDiffMs(value.TimeMs, beginS * 1000);
-                    if (interS > 0)
+                    if (totalMs > 0)
                     {
-                        point.X = (float)diffMs * width / interS;
+                        point.X = (float)diffMs * width / totalMs;
                     }
 
 
@@ -343,7 +343,7 @@ namespace Dravevex
                         rectF.MyRect = new RectangleF(point.X - 2, 0, 1, Height);
                         rectF.Text = value.EdfValue.ToString("f2");
                         m_valueRList.Add(rectF);
-                        graph.DrawLine(p, new PointF(point.X, point.Y), new PointF(point.X, (float)m_baseY));
+                        graph.DrawLine(p, new PointF(point.X, point.Y), new PointF(point.X, m_baseY));
                         using (SolidBrush brush = new SolidBrush(color))
                             graph.DrawString(value.EdfValue.ToString(), f, brush, point.X - 5, point.Y - 15);
                     }
@@ -352,7 +352,7 @@ namespace Dravevex
                         // Hypopnea bars start 5 px higher and get no hit strip or label, so they
                         // show no value tooltip.
                         point.Y -= 5;
-                        graph.DrawLine(p, point, new PointF(point.X, (float)m_baseY));
+                        graph.DrawLine(p, point, new PointF(point.X, m_baseY));
                     }
                 }
                 p.Dispose();
@@ -459,7 +459,7 @@ namespace Dravevex
             else if (IsApLine)
             {
                 // show min presseure tooltip
-                String strMax = m_mode == APMODE_E.APAP ?
+                String strMin = m_mode == APMODE_E.APAP ?
                     DmLanguage.LoadString("minpres") : DmLanguage.LoadString("epap");
                 String strIpap = m_mode == APMODE_E.APAP ?
                     DmLanguage.LoadString("maxpres") : DmLanguage.LoadString("ipap");
@@ -469,7 +469,7 @@ namespace Dravevex
                     if (!m_showTip)
                     {
                         m_showTip = true;
-                        toolTipPoint.SetToolTip(panelCurve, string.Format("{0}:{1}", strMax, m_minPres.ToString("f2")));
+                        toolTipPoint.SetToolTip(panelCurve, string.Format("{0}:{1}", strMin, m_minPres.ToString("f2")));
                         m_toolTip = String.Empty;
 
                     }

@@ -67,31 +67,31 @@ namespace Dravevex
 		}
 
 		/// <summary>
-		/// Writes to a local that shadows the field, so the control's own type is unchanged.
-		/// Callers pass the result to setEdfType, and unmapped modes give EDF_UNKNOW.
+		/// Leaves the control's own type unchanged. Callers pass the result to setEdfType, and
+		/// unmapped modes give EDF_UNKNOW.
 		/// </summary>
 		public EDFTYPE_E GetEdfTypeByMode(EdfLogic.APMODE_E mode)
 		{
-			EDFTYPE_E m_edfType=EDFTYPE_E.EDF_UNKNOW;
+			EDFTYPE_E edfType=EDFTYPE_E.EDF_UNKNOW;
 			switch(mode)
 			{
 				case EdfLogic.APMODE_E.MODE_APAP:
-					m_edfType=EDFTYPE_E.EDF_APAP;
+					edfType=EDFTYPE_E.EDF_APAP;
 					break;
 				case EdfLogic.APMODE_E.MODE_S:
-					m_edfType=EDFTYPE_E.EDF_S;
+					edfType=EDFTYPE_E.EDF_S;
 					break;
 				case EdfLogic.APMODE_E.MODE_AUTOST:
-					m_edfType=EDFTYPE_E.EDF_S_AUTO;
+					edfType=EDFTYPE_E.EDF_S_AUTO;
 					break;
 				case EdfLogic.APMODE_E.MODE_T:
-					m_edfType=EDFTYPE_E.EDF_T;
+					edfType=EDFTYPE_E.EDF_T;
 					break;
 				case EdfLogic.APMODE_E.MODE_ST:
-					m_edfType=EDFTYPE_E.EDF_ST;
+					edfType=EDFTYPE_E.EDF_ST;
 					break;
 			}
-			return m_edfType;
+			return edfType;
 		}
 		/// <summary>
 		/// The first call creates entries with fixed colours. Later calls only reload names for the

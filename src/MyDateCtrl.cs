@@ -64,7 +64,6 @@ namespace Dravevex
             m_dateShowList.Clear();
             Pen pn = new Pen(Color.Black, 1);
             Font font38 = DmFont.defaultFont3_8F;
-            Font font39 = DmFont.defaultFont3_9F;
             List<Point> PointList = new List<Point>();
 
             // With 100 dates and percent 0.5, start is 50, which the clamp below pulls back to 40
