@@ -123,25 +123,25 @@ namespace Dravevex
                 // Converts seconds to hours: 27000 s gives 7.5 h, and with the grid example above
                 // the bar top lands at (20 - 7.5) * 8 + 5 = 105.
                 float totalTime = (float)view.UsageData.TotalSecs / 3600;
-                System.Drawing.PointF aa;
-                aa = new PointF();
-                aa.X = MyDateCtrl.getDayPos(view.Date);
-                aa.Y = (this.m_maxV - totalTime) * m_interV + 5;
+                System.Drawing.PointF topPoint;
+                topPoint = new PointF();
+                topPoint.X = MyDateCtrl.getDayPos(view.Date);
+                topPoint.Y = (this.m_maxV - totalTime) * m_interV + 5;
                 // A bar shorter than 1 px, or one whose top falls below the baseline, is drawn 1
                 // px tall so the day still shows.
-                if (m_baseY - aa.Y < 1)
+                if (m_baseY - topPoint.Y < 1)
                 {
-                    aa.Y = m_baseY - 1;
+                    topPoint.Y = m_baseY - 1;
                 }
                 System.Drawing.Pen pen1 = new System.Drawing.Pen(System.Drawing.Color.FromArgb(204, 73, 100), m_penW);
                 CRectTip tip1 = new CRectTip();
                 // The hover strip spans the whole control height and the bar's pen width, centred
                 // on the day.
-                tip1.MyRect = new RectangleF(aa.X - (m_penW / 2), 0, m_penW, this.Height);
+                tip1.MyRect = new RectangleF(topPoint.X - (m_penW / 2), 0, m_penW, this.Height);
                 tip1.Text = totalTime.ToString("f2");
                 m_rectList.Add(tip1);
                 // A line drawn with the bar-wide pen forms the bar.
-                graph.DrawLine(pen1, aa, new System.Drawing.PointF(aa.X, this.m_baseY));
+                graph.DrawLine(pen1, topPoint, new System.Drawing.PointF(topPoint.X, this.m_baseY));
                 pen1.Dispose();
             }
         }
@@ -159,28 +159,28 @@ namespace Dravevex
                     continue;
                 }
 
-                System.Drawing.PointF aa, bb;
-                aa = new PointF();
-                bb = new PointF();
-                // Both points share the day's x; aa is the Ahi top and bb the Ai level.
-                aa.X = bb.X = MyDateCtrl.getDayPos(view.Date);
-                bb.Y = (this.m_maxV - view.AhiData.Ai) * m_interV + 5;
-                aa.Y = (this.m_maxV - view.AhiData.Ahi) * m_interV + 5;
-                if (m_baseY - aa.Y < 1)
+                System.Drawing.PointF ahiPoint, aiPoint;
+                ahiPoint = new PointF();
+                aiPoint = new PointF();
+                // Both points share the day's x; ahiPoint is the Ahi top and aiPoint the Ai level.
+                ahiPoint.X = aiPoint.X = MyDateCtrl.getDayPos(view.Date);
+                aiPoint.Y = (this.m_maxV - view.AhiData.Ai) * m_interV + 5;
+                ahiPoint.Y = (this.m_maxV - view.AhiData.Ahi) * m_interV + 5;
+                if (m_baseY - ahiPoint.Y < 1)
                 {
-                    aa.Y = m_baseY - 1;
+                    ahiPoint.Y = m_baseY - 1;
                 }
                 System.Drawing.Pen pen = new System.Drawing.Pen(LeftScaleCtl.getAiColor(), m_penW);
                 System.Drawing.Pen pen1 = new System.Drawing.Pen(LeftScaleCtl.getAhiColor(), m_penW);
                 CRectTip tip1 = new CRectTip();
-                tip1.MyRect = new RectangleF(aa.X - (m_penW / 2), 0, m_penW, this.Height);
+                tip1.MyRect = new RectangleF(ahiPoint.X - (m_penW / 2), 0, m_penW, this.Height);
                 tip1.Text = string.Format("{0:f2}\n{1:f2}", view.AhiData.Ahi, view.AhiData.Ai);
                 m_rectList.Add(tip1); 
           
                 // Draws a stacked bar: the Ahi colour runs from the Ahi top down to the Ai level,
                 // then the Ai colour runs from there to the baseline.
-                graph.DrawLine(pen1, aa, bb);
-                graph.DrawLine(pen, bb, new System.Drawing.PointF(bb.X, this.m_baseY));
+                graph.DrawLine(pen1, ahiPoint, aiPoint);
+                graph.DrawLine(pen, aiPoint, new System.Drawing.PointF(aiPoint.X, this.m_baseY));
                 pen.Dispose();
                 pen1.Dispose();
             }
@@ -199,34 +199,34 @@ namespace Dravevex
                     continue;
                 }
                 
-                System.Drawing.PointF aa, bb, cc;
+                System.Drawing.PointF maxPoint, nineFivePoint, medianPoint;
                 float dayPos;
-                aa = new PointF();
-                bb = new PointF();
-                cc = new PointF();
-                cc.X = dayPos = bb.X = MyDateCtrl.getDayPos(view.Date);
-                aa.X = dayPos;
-                cc.Y = (this.m_maxV - view.ParamData.Median) * m_interV + 5;
-                bb.Y = (this.m_maxV - view.ParamData.NineFive) * m_interV + 5;
-                aa.Y = (this.m_maxV - view.ParamData.Maximum) * m_interV + 5;
-                if (m_baseY - aa.Y < 1)
+                maxPoint = new PointF();
+                nineFivePoint = new PointF();
+                medianPoint = new PointF();
+                medianPoint.X = dayPos = nineFivePoint.X = MyDateCtrl.getDayPos(view.Date);
+                maxPoint.X = dayPos;
+                medianPoint.Y = (this.m_maxV - view.ParamData.Median) * m_interV + 5;
+                nineFivePoint.Y = (this.m_maxV - view.ParamData.NineFive) * m_interV + 5;
+                maxPoint.Y = (this.m_maxV - view.ParamData.Maximum) * m_interV + 5;
+                if (m_baseY - maxPoint.Y < 1)
                 {
-                    aa.Y = m_baseY - 1;
+                    maxPoint.Y = m_baseY - 1;
                 }
                 System.Drawing.Pen pen = new System.Drawing.Pen(LeftScaleCtl.getMedColor(), m_penW);
                 System.Drawing.Pen pen1 = new System.Drawing.Pen(LeftScaleCtl.getNfColor(), m_penW);
                 System.Drawing.Pen pen2 = new System.Drawing.Pen(LeftScaleCtl.getMaxColor(), m_penW);              
                 CRectTip tip1 = new CRectTip();
-                tip1.MyRect = new RectangleF(aa.X - (m_penW / 2), 0, m_penW, this.Height);
+                tip1.MyRect = new RectangleF(maxPoint.X - (m_penW / 2), 0, m_penW, this.Height);
                 tip1.Text = string.Format("{0:f2}\n{1:f2}\n{2:f2}", view.ParamData.Maximum, view.ParamData.NineFive, view.ParamData.Median);
                 m_rectList.Add(tip1); 
               
                 // Draws three stacked segments from top to baseline: Maximum to NineFive in the
                 // max colour, NineFive to Median in the NineFive colour, and Median to the
                 // baseline in the median colour.
-                graph.DrawLine(pen2, aa, bb);
-                graph.DrawLine(pen1, bb, cc);
-                graph.DrawLine(pen, cc, new System.Drawing.PointF(cc.X, this.m_baseY));
+                graph.DrawLine(pen2, maxPoint, nineFivePoint);
+                graph.DrawLine(pen1, nineFivePoint, medianPoint);
+                graph.DrawLine(pen, medianPoint, new System.Drawing.PointF(medianPoint.X, this.m_baseY));
                 pen.Dispose();
                 pen1.Dispose();
                 pen2.Dispose();

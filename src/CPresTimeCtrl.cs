@@ -117,8 +117,8 @@ namespace Dravevex
             System.Drawing.Pen pen1 = new System.Drawing.Pen(System.Drawing.Color.LightGray, 1F);
             System.Drawing.Pen pen2 = new System.Drawing.Pen(System.Drawing.Color.Black, 1F);
             System.Drawing.Font font = DmFont.defaultFont_8F;
-            System.Drawing.PointF bb, cc;
-            bb = new PointF();
+            System.Drawing.PointF tickTop, tickEnd;
+            tickTop = new PointF();
 
             float scape = 0;
             try
@@ -151,7 +151,7 @@ namespace Dravevex
             m_baseY = this.panelPres.Height - 20;
 
             float step = 0;
-            cc = new PointF();
+            tickEnd = new PointF();
             try
             {
                 // scape is reused here, now as the number of horizontal intervals.
@@ -173,28 +173,28 @@ namespace Dravevex
             }
             for (int index = 0; index < (scape + 1); index++)
             {
-                bb.X = index * step;
-                bb.Y = this.panelPres.Height - 20;
-                cc.X = bb.X;
+                tickTop.X = index * step;
+                tickTop.Y = this.panelPres.Height - 20;
+                tickEnd.X = tickTop.X;
                 // Each tick is a 3 px mark below the axis, with its label starting 5 px below the
                 // axis.
-                cc.Y = bb.Y + 3;
-                graph.DrawLine(pen2, bb, cc);
+                tickEnd.Y = tickTop.Y + 3;
+                graph.DrawLine(pen2, tickTop, tickEnd);
                 // Shifts each label left of its tick: 3 px for one-digit labels at the default
                 // step, 15 px for the last tick so it stays inside the right edge, and 10 px for
                 // the rest.
                 if (index < 10)
                 {
                     // Labels read m_minH + index * m_scapeH.
-                    graph.DrawString((m_minH + index * m_scapeH).ToString(), font, System.Drawing.Brushes.Black, new System.Drawing.PointF(bb.X - 3, bb.Y + 5));
+                    graph.DrawString((m_minH + index * m_scapeH).ToString(), font, System.Drawing.Brushes.Black, new System.Drawing.PointF(tickTop.X - 3, tickTop.Y + 5));
                 }
                 else if (index == scape)
                 {
-                    graph.DrawString((m_minH + index * m_scapeH).ToString(), font, System.Drawing.Brushes.Black, new System.Drawing.PointF(bb.X - 15, bb.Y + 5));
+                    graph.DrawString((m_minH + index * m_scapeH).ToString(), font, System.Drawing.Brushes.Black, new System.Drawing.PointF(tickTop.X - 15, tickTop.Y + 5));
                 }
                 else
                 {
-                    graph.DrawString((m_minH + index * m_scapeH).ToString(), font, System.Drawing.Brushes.Black, new System.Drawing.PointF(bb.X - 10, bb.Y + 5));                
+                    graph.DrawString((m_minH + index * m_scapeH).ToString(), font, System.Drawing.Brushes.Black, new System.Drawing.PointF(tickTop.X - 10, tickTop.Y + 5));                
                 }
             }
             pen2.Dispose();
@@ -234,21 +234,21 @@ namespace Dravevex
                 percent = 0;
                 if (kv.Value.PresTotal > 0)
                     percent = kv.Value.PresNum * 100.0f / kv.Value.PresTotal;
-                System.Drawing.PointF aa;
-                aa = new PointF();
+                System.Drawing.PointF barTop;
+                barTop = new PointF();
                 CRectTip tip = new CRectTip();
 
                 // Centres the bar in its key's cell between ticks: key 10 with the defaults on a
                 // 760 px panel gives 10 * 25.33 + 12.67 ≈ 266.
-                aa.X = (kv.Key - m_minH) * hStep + hStep / 2;
-                aa.Y = (m_maxV - percent) * vStep + 5;
-                if (m_baseY - aa.Y < 1)
+                barTop.X = (kv.Key - m_minH) * hStep + hStep / 2;
+                barTop.Y = (m_maxV - percent) * vStep + 5;
+                if (m_baseY - barTop.Y < 1)
                 {
-                    aa.Y = m_baseY + 1;
+                    barTop.Y = m_baseY + 1;
                 }
-                graph.DrawLine(pen, aa, new System.Drawing.PointF(aa.X, m_baseY));
+                graph.DrawLine(pen, barTop, new System.Drawing.PointF(barTop.X, m_baseY));
 
-                tip.MyRect = new RectangleF(aa.X - (m_penW / 2), 0, m_penW, this.Height);
+                tip.MyRect = new RectangleF(barTop.X - (m_penW / 2), 0, m_penW, this.Height);
                 tip.Text = percent.ToString("f2") + "%";
                 m_valueRList.Add(tip);
 

@@ -193,15 +193,15 @@ namespace Dravevex
 			string tip = string.Empty;
 			CMyTime usedTime = CPubLib.SecToTime(usage.UsedSec);
 			CMyTime endTime = new CMyTime();
-			int tmp = 0;
+			int carry = 0;
 			// Adds the duration to the start field by field, carrying seconds into minutes and
 			// minutes into hours, then wraps the hour past midnight. For example, 23:30:40 plus
 			// 1h45m30s gives 01:16:10.
 			endTime.Second = (byte)((usage.BeginTime.Second + usedTime.Second) % 60);
-			tmp = (usage.BeginTime.Second + usedTime.Second) / 60;
-			endTime.Minute = (byte)((usage.BeginTime.Minute + usedTime.Minute + tmp) % 60);
-			tmp = (usage.BeginTime.Minute + usedTime.Minute + tmp) / 60;
-			endTime.Hour = (byte)(usage.BeginTime.Hour + usedTime.Hour + tmp);
+			carry = (usage.BeginTime.Second + usedTime.Second) / 60;
+			endTime.Minute = (byte)((usage.BeginTime.Minute + usedTime.Minute + carry) % 60);
+			carry = (usage.BeginTime.Minute + usedTime.Minute + carry) / 60;
+			endTime.Hour = (byte)(usage.BeginTime.Hour + usedTime.Hour + carry);
 			if (!(endTime.Hour < 24))
 			{
 				endTime.Hour %= 24;

@@ -151,7 +151,7 @@ namespace Dravevex
             int end1 = 0;
             int start2 = 0;
             int end2 = 0;
-            bool twelveH = false;
+            bool anotherDay = false;
             int diffMs = 0;
             int diffLastMs = 0;
             int intervalMs = 0;
@@ -161,7 +161,7 @@ namespace Dravevex
             // to OneDayS, and 0 to the overflow past it.
             if (endS > CPubLib.OneDayS())
             {
-                twelveH = true;
+                anotherDay = true;
                 start1 = beginS;
                 end1 = CPubLib.OneDayS();
                 start2 = 0;
@@ -170,7 +170,7 @@ namespace Dravevex
 
             foreach (CEdfValueT value in edfList)
             {
-                if (twelveH)
+                if (anotherDay)
                 {
                     // special for twelve hour per data and time
                     if (!CPubLib.IsTimeInRange(value.TimeMs / 1000, start1, end1, start2, end2))
@@ -256,12 +256,12 @@ namespace Dravevex
             int end1 = 0;
             int start2 = 0;
             int end2 = 0;
-            bool twelveH = false;
+            bool anotherDay = false;
             int diffMs = 0;
 
             if (endS > CPubLib.OneDayS())
             {
-                twelveH = true;
+                anotherDay = true;
                 start1 = beginS;
                 end1 = CPubLib.OneDayS();
                 start2 = 0;
@@ -291,7 +291,7 @@ namespace Dravevex
                 List<CEdfValueT> eveList = m_eveDic[name].EdfValue;
                 foreach (CEdfValueT value in eveList)
                 {
-                    if (twelveH)
+                    if (anotherDay)
                     {
                         // special for twelve hour per data and time
                         if (!CPubLib.IsTimeInRange(value.TimeMs / 1000, start1, end1, start2, end2))
@@ -442,14 +442,14 @@ namespace Dravevex
             if (IsApLine && m_mode == APMODE_E.CPAP)
             {
                 // show set pressure tooltip
-                String mp = DmLanguage.LoadString("setpres");
+                String strSet = DmLanguage.LoadString("setpres");
                 float y = (m_maxV - m_minPres) * m_interV + 5;
                 if (e.Location.Y >= (int)y - 2 && e.Location.Y <= (int)y + 2)
                 {
                     if (!m_showTip)
                     {
                         m_showTip = true;
-                        toolTipPoint.SetToolTip(panelCurve, string.Format("{0}:{1}", mp, m_minPres.ToString("f2")));
+                        toolTipPoint.SetToolTip(panelCurve, string.Format("{0}:{1}", strSet, m_minPres.ToString("f2")));
                         m_toolTip = String.Empty;
 
                     }
