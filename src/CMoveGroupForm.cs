@@ -142,7 +142,7 @@ namespace Dravevex
 			this.buttonCancel.UseVisualStyleBackColor = true;
 			this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
 			// 
-			// CRenameGroupForm
+			// CMoveGroupForm
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -154,9 +154,9 @@ namespace Dravevex
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
-			this.Name = "CRenameGroupForm";
+			this.Name = "CMoveGroupForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Text = "CRenameGroupForm";
+			this.Text = "CMoveGroupForm";
 			this.ResumeLayout(false);
 			this.PerformLayout();
 

@@ -79,7 +79,7 @@ namespace Dravevex
             {
                 return -1;
             }
-            CMyTime time = CPubLib.geTimetByStr(leftString);
+            CMyTime time = CPubLib.getTimeByStr(leftString);
             int sec = PubLib.CPubLib.TimeToSec(time) - 43200;
             if (sec < 0)
             {

@@ -96,7 +96,7 @@ namespace PubLib
         /// <summary>
         /// Parses "HH:mm:ss"; missing parts are zero.
         /// </summary>
-        public static CMyTime geTimetByStr(string s)
+        public static CMyTime getTimeByStr(string s)
         {
             string[] parts = s.Split(':');
             int[] v = new int[3];
